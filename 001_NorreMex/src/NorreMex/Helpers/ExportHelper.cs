@@ -1,0 +1,68 @@
+namespace NorreMex.Helpers
+{
+    using System;
+    using System.IO;
+    using System.Text;
+    using NorreMex.Cssz.Lanravo;
+
+    public static class ExportHelper
+    {
+        /// <summary>
+        /// Creates or overwrites the file even when there is no body, leaving it empty in that
+        /// case.
+        /// </summary>
+        public static void ExportToXml(string name, PollResponseData data)
+        {
+            StreamWriter sw = new StreamWriter(name);
+
+            if (data.BodyBase64XML != null)
+            {
+                byte[] bytes = Convert.FromBase64String(data.BodyBase64XML);
+                string msg = Encoding.UTF8.GetString(bytes);
+                sw.WriteLine(msg);
+            }
+
+            sw.Close();
+        }
+
+        /// <summary>
+        /// Unlike ExportToXml, a null body throws here and the open writer is never closed; despite
+        /// the name no decryption happens.
+        /// </summary>
+        public static void ExportAndDecryptToXML(string name, PollResponseData data)
+        {
+            StreamWriter sw = new StreamWriter(name);
+
+            byte[] messageAsBytes = Convert.FromBase64String(data.BodyBase64XML);
+
+            string msg = Encoding.UTF8.GetString(messageAsBytes);
+            sw.WriteLine(msg);
+            sw.Close();
+        }
+
+        public static void ExportDecryptedToXml(string filename, string content)
+        {
+            StreamWriter sw = new StreamWriter(filename);
+            sw.WriteLine(content);
+            sw.Close();
+        }
+        
+        /// <summary>
+        /// The order matters: the payload is decrypted first and only then decompressed.
+        /// </summary>
+        private static string DecryptData(byte[] data)
+        {
+            // dešifruj
+
+            byte[] decompressedBytes = MessageHelper.Decrypt(ref data);
+
+            //  rozpakuj
+
+            byte[] deCompressedBytes = MessageHelper.Decompress(ref decompressedBytes);
+
+            string msg = Encoding.UTF8.GetString(deCompressedBytes);
+
+            return msg;
+        }
+    }
+}
