@@ -30,6 +30,9 @@ namespace NorreMex
         static void Main()
         {
             AppDomain.CurrentDomain.SetData("APP_CONFIG_FILE", "VelveRa.xml");
+            // Mono ignores APP_CONFIG_FILE; its ConfigurationManager reads the AppDomainSetup's file.
+            if (Type.GetType("Mono.Runtime") != null)
+                ((AppDomainSetup)typeof(AppDomain).GetProperty("SetupInformationNoCopy", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(AppDomain.CurrentDomain, null)).ConfigurationFile = Path.GetFullPath("VelveRa.xml");
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
             if (!File.Exists(AppDomain.CurrentDomain.GetData("APP_CONFIG_FILE").ToString()))
@@ -108,6 +111,9 @@ namespace NorreMex
             try
             {
                 TlsType = "REBEX";
+                RebexChecker rebexChecker = new RebexChecker();
+                if (!rebexChecker.Check())
+                    throw new Exception(rebexChecker.Message);
                 RebexBinding = new WcfBinding();
                 RebexBinding.RequestCreator.Settings.SslAllowedVersions = TlsVersion.TLS12;
                 if (Helpers.Configuration.AcceptAllCertificates)

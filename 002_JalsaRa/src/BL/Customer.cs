@@ -99,6 +99,9 @@ namespace JalsaRa.BL
                     binding.Security.Mode = BasicHttpSecurityMode.Transport;
                     url = "https://wwwinfo.mfcr.cz/cgi-bin/ares/xar.cgi";
                 }
+                // A non-empty aresUrl setting in JalsaRa.exe.config replaces the built-in address.
+                string aresUrl = System.Configuration.ConfigurationManager.AppSettings["aresUrl"];
+                url = string.IsNullOrEmpty(aresUrl) ? url : aresUrl;
                 // Address
                 var address = new EndpointAddress(url);
 

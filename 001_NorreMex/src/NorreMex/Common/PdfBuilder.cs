@@ -90,12 +90,10 @@ namespace NorreMex.Common
         {
             try
             {
-                // This is the same CLSID that Initialize uses. The check creates the COM object
-                // once and discards it, so it only proves the component is registered. It does not
-                // set a licence. A COMException means the component is not installed, and any
-                // other exception is left to the caller.
-                Type pdfDocType = Type.GetTypeFromCLSID(new Guid("465FE951-D267-4D90-A019-7994822E137E"));
-                PDFDocument4 pdfDoc = (PDFDocument4)Activator.CreateInstance(pdfDocType);
+                // The check creates the PDF document once and discards it, so it only proves the
+                // component is present. It does not set a licence. A COMException means the
+                // component is not installed, and any other exception is left to the caller.
+                PDFDocument4 pdfDoc = new PDFDocument4();
                 return true;
             }
             catch (COMException)
@@ -111,10 +109,7 @@ namespace NorreMex.Common
         {
             try
             {
-                // Both places create the COM object through this CLSID. If the registered
-                // component changes, both must be updated together.
-                Type pdfDocType = Type.GetTypeFromCLSID(new Guid("465FE951-D267-4D90-A019-7994822E137E"));
-                _pdfDoc = (PDFDocument4)Activator.CreateInstance(pdfDocType) ;
+                _pdfDoc = new PDFDocument4();
 
                 // The licence must be applied before any content is added or saved.
                 _pdfDoc.SetLicenseData(PDF_CREATORPILOT_LIC_NAME, PDF_CRATORPILOT_LIC_KEY);
@@ -901,9 +896,9 @@ namespace NorreMex.Common
                     // Each decision number starts on a new header page, so its records never share
                     // a page with the previous decision.
                     PrintDznpHeader(data.VS);
-                    // Item0 is the OK status. Any other code prints the status description as an
+                    // OK is the OK status. Any other code prints the status description as an
                     // error list instead of records.
-                    if (dleCislaRozhodnuti.Status.Kod == OdpovedDzNpKodType.Item0)
+                    if (dleCislaRozhodnuti.Status.Kod == StatusTypeKod.OK)
                     { // vraceny OK status - bud nulovy pocet zaznamu, nebo jsou
                         _pdfDoc.ShowUnicodeTextAt(Points2Milimeters(24f), Points2Milimeters(67f),
                             string.Format("Počet záznamů k číslu rozhodnutí {0}: {1}", dleCislaRozhodnuti.CisloRozhodnuti, dleCislaRozhodnuti.OdpovedData.CelkovyPocetZaznamu));

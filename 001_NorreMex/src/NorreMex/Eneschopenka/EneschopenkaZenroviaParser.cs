@@ -301,7 +301,7 @@ namespace NorreMex.Eneschopenka
                 vznikDpnData.DatumVzniku = vznikDpn.DatumNeschopenOd;
 
                 if (vznikDpn.UpresneniNeschopnosti.KodDruhuNemociSpecified)
-                    vznikDpnData.Uraz = vznikDpn.UpresneniNeschopnosti != null ? (vznikDpn.UpresneniNeschopnosti.KodDruhuNemoci == TyOznNemocType.Item02 ? "Ano" : "Ne") : String.Empty;
+                    vznikDpnData.Uraz = vznikDpn.UpresneniNeschopnosti != null ? (vznikDpn.UpresneniNeschopnosti.KodDruhuNemoci == KodDruhuNemociType.URZ ? "Ano" : "Ne") : String.Empty;
                 vznikDpnData.PracovniUraz = vznikDpn.UpresneniNeschopnosti.PracovniUraz.ToString();
                 vznikDpnData.UrazJinaOsoba = vznikDpn.UpresneniNeschopnosti.UrazJinaOsoba.ToString();
                 vznikDpnData.Alkohol = vznikDpn.UpresneniNeschopnosti.AlkoholOmamneLatky.ToString();
@@ -485,9 +485,11 @@ namespace NorreMex.Eneschopenka
                 zmenaDpnData.CisloRozhodnuti = zmenaDpn.CisloRozhodnuti;
                 zmenaDpnData.DatumNeschopenOd = zmenaDpn.DatumNeschopenOd;
                 zmenaDpnData.DatumNeschopenDo = zmenaDpn.DatumNeschopenDo;
+                zmenaDpnData.sDatumNeschopenOd = zmenaDpn.DatumNeschopenOd.ToString("dd.MM.yyyy");
+                zmenaDpnData.sDatumNeschopenDo = zmenaDpn.DatumNeschopenDo > DateTime.MinValue ? zmenaDpn.DatumNeschopenDo.ToString("dd.MM.yyyy") : string.Empty;
 
                 if (zmenaDpn.UpresneniNeschopnosti.KodDruhuNemociSpecified)
-                    zmenaDpnData.Uraz = zmenaDpn.UpresneniNeschopnosti != null ? (zmenaDpn.UpresneniNeschopnosti.KodDruhuNemoci == TyOznNemocType.Item02 ? "Ano" : "Ne") : String.Empty;
+                    zmenaDpnData.Uraz = zmenaDpn.UpresneniNeschopnosti != null ? (zmenaDpn.UpresneniNeschopnosti.KodDruhuNemoci == KodDruhuNemociType.URZ ? "Ano" : "Ne") : String.Empty;
                 zmenaDpnData.PracovniUraz = string.Empty;
                 zmenaDpnData.UrazJinaOsoba = string.Empty;
                 zmenaDpnData.Alkohol = string.Empty;
@@ -496,7 +498,7 @@ namespace NorreMex.Eneschopenka
                 // fields stay empty.
                 if (zmenaDpn.UpresneniNeschopnosti != null)
                 {
-                    zmenaDpnData.Uraz = (zmenaDpn.UpresneniNeschopnosti.KodDruhuNemoci == TyOznNemocType.Item02 ? "Ano" : "Ne");
+                    zmenaDpnData.Uraz = (zmenaDpn.UpresneniNeschopnosti.KodDruhuNemoci == KodDruhuNemociType.URZ ? "Ano" : "Ne");
                     zmenaDpnData.PracovniUraz = zmenaDpn.UpresneniNeschopnosti.PracovniUraz.ToString();
                     zmenaDpnData.UrazJinaOsoba = zmenaDpn.UpresneniNeschopnosti.UrazJinaOsoba.ToString();
                     zmenaDpnData.Alkohol = zmenaDpn.UpresneniNeschopnosti.AlkoholOmamneLatky.ToString();

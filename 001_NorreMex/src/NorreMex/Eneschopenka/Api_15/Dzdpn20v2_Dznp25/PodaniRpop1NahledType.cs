@@ -1,0 +1,49 @@
+namespace NorreMex.Eneschopenka.Api_15.Dzdpn20v2_Dznp25 {
+    using System.Xml.Serialization;
+    
+    
+    /// <remarks/>
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="urn:cz:isvs:cssz:schemas:IkreVratDzNp:v1")]
+    public partial class PodaniRpop1NahledType : PodaniNahledAbstractType {
+        
+        private OsobaNahledType osetrovanaOsobaField;
+        
+        private System.DateTime datumOdField;
+        
+        private UdajeOsetrovaniPeceType udajeOsetrovaniPeceField;
+        
+        /// <remarks/>
+        public OsobaNahledType OsetrovanaOsoba {
+            get {
+                return this.osetrovanaOsobaField;
+            }
+            set {
+                this.osetrovanaOsobaField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(DataType="date")]
+        public System.DateTime DatumOd {
+            get {
+                return this.datumOdField;
+            }
+            set {
+                this.datumOdField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public UdajeOsetrovaniPeceType UdajeOsetrovaniPece {
+            get {
+                return this.udajeOsetrovaniPeceField;
+            }
+            set {
+                this.udajeOsetrovaniPeceField = value;
+            }
+        }
+    }
+}

@@ -1,0 +1,53 @@
+namespace NorreMex.Helpers
+{
+    using System.IO;
+    using System.Xml.Serialization;
+    using NorreMex.Common;
+    using NorreMex.Lanravo;
+
+    /// <summary>
+    /// Serializace a deserializace XML dokumentů.
+    /// </summary>
+    public static class XmlHelper
+    {
+        public static T Deserialize<T>(string fileName)
+        {
+            using (var reader = new StreamReader(fileName))
+            {
+                return (T)new XmlSerializer(typeof(T)).Deserialize(reader);
+            }
+        }
+
+        public static T DeserializeFromString<T>(string xml)
+        {
+            using (var reader = new StringReader(xml))
+            {
+                return (T)new XmlSerializer(typeof(T)).Deserialize(reader);
+            }
+        }
+
+        public static void Serialize<T>(T obj, string fileName)
+        {
+            using (var writer = new Utf8StringWriter())
+            {
+                new XmlSerializer(typeof(T)).Serialize(writer, obj);
+                File.WriteAllText(fileName, writer.ToString());
+            }
+        }
+
+        public static T DeserializLanravoOdpovede<T>(string xml)
+        {
+            return DeserializeFromString<T>(xml);
+        }
+
+        public static bodies ImportLanravoResponse(string fileName)
+        {
+            return Deserialize<bodies>(fileName);
+        }
+
+        public static bodies ImportLanravoResponseFromString(string xml)
+        {
+            return DeserializeFromString<bodies>(xml);
+        }
+    }
+}
