@@ -3,6 +3,8 @@
 // sends it; the filings are kept in memory under their correlation ids.
 using System.Collections.Concurrent;
 using System.Formats.Asn1;
+using System.IO.Compression;
+using System.Security.Cryptography;
 using System.Security.Cryptography.Pkcs;
 using System.Security.Cryptography.X509Certificates;
 using System.Text;
@@ -17,6 +19,11 @@ static class Gateway
     static readonly XNamespace Wcf = "http://www.government-gateway.cz/wcf/submission";
     static readonly XNamespace GovTalk = "http://www.govtalk.gov.uk/CM/envelope";
     static readonly XNamespace Envelope = "http://www.cssz.cz/XMLSchema/envelope";
+    static readonly XNamespace Dzdpn = "http://schemas.cssz.cz/nem/DZDPN20-V2";
+    static readonly XNamespace Dznp = "http://schemas.cssz.cz/nem/DZNP/2025";
+    static readonly XNamespace Ikr = "urn:cz:isvs:cssz:schemas:IkrMessageTypes:v1";
+    static readonly XNamespace VratDzNp = "urn:cz:isvs:cssz:schemas:IkreVratDzNp:v1";
+    static readonly XNamespace Jmhz = "http://schemas.cssz.cz/JMHZ/dotazNaStav/2025";
 
     // Members of the client's GOVTALK_CLASSES: the classes the gateway accepts as tclass.
     static readonly string[] Classes =
@@ -154,10 +161,126 @@ static class Gateway
             Filings.TryRemove(correlationId, out _);
     }
 
-    // ProcessingResponse with the answer document for the query classes; null for the others.
+    // ProcessingResponse for the query classes: the answer document built from the data files, gzipped
+    // and enveloped (AES-128) for the certificate the request carried. Null for the other classes.
     static XElement Answer(Filing filing, XDocument document, string gatewayData)
     {
-        return null;
+        var request = document.Root;
+        XElement answer;
+        switch (filing.Class)
+        {
+            case "CSSZ_DZDPN":
+                answer = DzdpnAnswer(request, XElement.Load(Path.Combine(gatewayData, "dzdpn.xml")));
+                break;
+            case "CSSZ_DZNP":
+                answer = DznpAnswer(request, XElement.Load(Path.Combine(gatewayData, "dznp.xml")));
+                break;
+            case "CSSZ_DZMH":
+                answer = DzmhAnswer(request, XElement.Load(Path.Combine(gatewayData, "dzmh.xml")));
+                break;
+            default:
+                return null;
+        }
+
+        var certificate = Child(request, "SifrovaciCertifikat") ?? Child(request, "sifrovaciCertifikat")
+            ?? throw new InvalidDataException("Dotaz nenese šifrovací certifikát.");
+        var zipped = new MemoryStream();
+        using (var gzip = new GZipStream(zipped, CompressionLevel.Optimal))
+            gzip.Write(Encoding.UTF8.GetBytes(answer.ToString(SaveOptions.DisableFormatting)));
+        var enveloped = new EnvelopedCms(new ContentInfo(zipped.ToArray()), new AlgorithmIdentifier(new Oid("2.16.840.1.101.3.4.1.2")));
+        enveloped.Encrypt(new CmsRecipient(X509CertificateLoader.LoadCertificate(Convert.FromBase64String(certificate.Value))));
+        return new XElement(Envelope + "ProcessingResponse",
+            new XElement(Envelope + "Data", new XAttribute("compression", "gzip"), new XAttribute("encryptionAlgorithm", "aes128"),
+                Convert.ToBase64String(enveloped.Encode())));
+    }
+
+    static bool InPeriod(string date, string from, string to) =>
+        DateTime.Parse(date).Date >= DateTime.Parse(from) && DateTime.Parse(date).Date <= DateTime.Parse(to);
+
+    // DZDPNOdpoved: the notices of the request's VS created in its IntervalNotifikaci.
+    static XElement DzdpnAnswer(XElement request, XElement notices)
+    {
+        var vs = Child(Child(request, "Zamestnavatel"), "VS").Value;
+        var interval = Child(request, "IntervalNotifikaci");
+        var from = Child(interval, "DatumOd").Value;
+        var to = Child(interval, "DatumDo").Value;
+
+        // The copy of the file's wrapper keeps the prefixes the xsi:type values refer to.
+        var selected = new XElement(notices);
+        selected.Elements()
+            .Where(n => Child(Child(n, "Zamestnani"), "VariabilniSymbol")?.Value != vs || !InPeriod(Child(n, "DatumVznikuNotifikace").Value, from, to))
+            .Remove();
+        return new XElement(Dzdpn + "DZDPNOdpoved",
+            new XElement(Dzdpn + "IntervalNotifikaci", new XElement(Dzdpn + "DatumOd", from), new XElement(Dzdpn + "DatumDo", to)),
+            selected);
+    }
+
+    // DZNPOdpoved: the VS's records changed in the period, or per asked decision number its records
+    // (status OK) or an error status.
+    static XElement DznpAnswer(XElement request, XElement employers)
+    {
+        var vs = Child(Child(request, "Zamestnavatel"), "VS").Value;
+        var records = employers.Elements().Where(e => (string)e.Attribute("vs") == vs).Elements().ToList();
+        var period = Child(request, "VratDzNpZaObdobi");
+        XElement question;
+        if (period != null)
+        {
+            var from = Child(period, "DatumOd").Value;
+            var to = Child(period, "DatumDo").Value;
+            question = new XElement(Dznp + "VratDzNpZaObdobiOdpoved",
+                new XElement(Dznp + "ObdobiZmen", new XElement(Dznp + "DatumOd", from), new XElement(Dznp + "DatumDo", to)),
+                OdpovedData(records.Where(r => r.Name.Namespace == VratDzNp
+                    && InPeriod((Child(Child(r, "StavZpracovani"), "CasZmeny") ?? Child(r, "DatumPapirovehoPodani")).Value, from, to))));
+        }
+        else
+        {
+            question = new XElement(Dznp + "VratDzNpDleCislaRozhodnutiOdpoved",
+                Child(request, "VratDzNpDleCislaRozhodnuti").Elements().Select(number => ByDecisionNumber(number.Value, vs, records)));
+        }
+        return new XElement(Dznp + "DZNPOdpoved", new XAttribute("verze", "2025.1"),
+            new XElement(Dznp + "Zamestnavatel", new XElement(Ikr + "VS", vs)),
+            question);
+    }
+
+    static XElement ByDecisionNumber(string number, string vs, List<XElement> records)
+    {
+        var errorStatus = records.FirstOrDefault(r => r.Name == Dznp + "DzNpDleCislaRozhodnuti" && Child(r, "CisloRozhodnuti").Value == number);
+        if (errorStatus != null)
+            return errorStatus;
+
+        var found = records.Where(r => r.Name.Namespace == VratDzNp && Child(r, "CisloRozhodnuti").Value == number).ToList();
+        return new XElement(Dznp + "DzNpDleCislaRozhodnuti",
+            new XElement(Dznp + "CisloRozhodnuti", number),
+            found.Count > 0
+                ? new[] { new XElement(Dznp + "Status", new XElement(Dznp + "Kod", "OK")), OdpovedData(found) }
+                : new[] { new XElement(Dznp + "Status", new XElement(Dznp + "Kod", "CHYBA"),
+                    new XElement(Dznp + "Popis", $"Rozhodnutí {number} nebylo pro VS {vs} nalezeno.\nZkontrolujte číslo rozhodnutí.")) });
+    }
+
+    static XElement OdpovedData(IEnumerable<XElement> records)
+    {
+        var list = records.ToList();
+        return new XElement(Dznp + "OdpovedData", new XElement(VratDzNp + "CelkovyPocetZaznamu", list.Count), list);
+    }
+
+    // DZMHOdpoved: the VS's report by its id, or the last one for the month and year; when there is
+    // none, the asked values with chybaDotazu.
+    static XElement DzmhAnswer(XElement request, XElement employers)
+    {
+        var vs = Child(request, "vs").Value;
+        var id = Child(request, "idPodani")?.Value;
+        var month = Child(request, "mesic")?.Value;
+        var year = Child(request, "rok")?.Value;
+        var report = employers.Elements().Where(e => (string)e.Attribute("vs") == vs).Elements()
+            .LastOrDefault(r => id != null ? Child(r, "idPodani")?.Value == id : Child(r, "mesic")?.Value == month && Child(r, "rok")?.Value == year);
+        return report ?? new XElement(Jmhz + "DZMHOdpoved",
+            id != null ? new XElement(Jmhz + "idPodani", id) : null,
+            month != null ? new[] { new XElement(Jmhz + "mesic", month), new XElement(Jmhz + "rok", year) } : null,
+            new XElement(Jmhz + "chybaDotazu",
+                new XElement(Jmhz + "kod", "NENALEZENO"),
+                new XElement(Jmhz + "text", id != null
+                    ? $"Hlášení {id} pro VS {vs} nebylo nalezeno."
+                    : $"Hlášení za {month}/{year} pro VS {vs} nebylo nalezeno.")));
     }
 
     // PollResponseData as the DataContractSerializer writes it: members in alphabetical order, nil for null.

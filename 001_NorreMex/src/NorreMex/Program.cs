@@ -114,11 +114,8 @@ namespace NorreMex
                 RebexChecker rebexChecker = new RebexChecker();
                 if (!rebexChecker.Check())
                     throw new Exception(rebexChecker.Message);
-                RebexBinding = new WcfBinding();
-                RebexBinding.RequestCreator.Settings.SslAllowedVersions = TlsVersion.TLS12;
-                if (Helpers.Configuration.AcceptAllCertificates)
-                    RebexBinding.RequestCreator.Settings.SslAcceptAllCertificates = true;
-                RebexBinding.RequestCreator.LogWriter = new FileLogWriter(Configuration.RebexLogFile, LogLevel.Debug);
+                // The binding is made in its own method, so the Rebex libraries are loaded only after the check.
+                CreateRebexBinding();
                 Configuration.UseRebex = true;
                 IsRebexActive = true;
             }
@@ -126,6 +123,15 @@ namespace NorreMex
             {
                 throw ex;
             }
+        }
+
+        private static void CreateRebexBinding()
+        {
+            RebexBinding = new WcfBinding();
+            RebexBinding.RequestCreator.Settings.SslAllowedVersions = TlsVersion.TLS12;
+            if (Helpers.Configuration.AcceptAllCertificates)
+                RebexBinding.RequestCreator.Settings.SslAcceptAllCertificates = true;
+            RebexBinding.RequestCreator.LogWriter = new FileLogWriter(Configuration.RebexLogFile, LogLevel.Debug);
         }
 
         private static void SetNative()

@@ -1,6 +1,9 @@
 namespace NorreMex.Helpers
 {
+    using System.Collections.Generic;
+    using System.IO;
     using System.Security.Cryptography.X509Certificates;
+    using NorreMex.CertsManager;
 
     public static class CertificateHelper
     {
@@ -10,6 +13,51 @@ namespace NorreMex.Helpers
         public static X509Certificate2 UserEncyptCert
         {
             get { return new X509Certificate2(Configuration.UserEncryptCerthPath, Configuration.UserEncryptCertPass); }
+        }
+
+        /// <summary>
+        /// Certifikáty pro podpis: s privátním klíčem z osobního úložiště uživatele.
+        /// </summary>
+        public static List<CertificateInfo> GetSigningCertificates()
+        {
+            var list = new List<CertificateInfo>();
+            var store = new X509Store(StoreName.My, StoreLocation.CurrentUser);
+            store.Open(OpenFlags.ReadOnly);
+            foreach (X509Certificate2 cert in store.Certificates)
+            {
+                if (cert.HasPrivateKey)
+                {
+                    list.Add(new CertificateInfo
+                    {
+                        IssuedTo = cert.GetNameInfo(X509NameType.SimpleName, false),
+                        IssuedBy = cert.GetNameInfo(X509NameType.SimpleName, true),
+                        ValidFrom = cert.NotBefore,
+                        ValidTo = cert.NotAfter,
+                        Certificate = cert
+                    });
+                }
+            }
+            store.Close();
+            return list;
+        }
+
+        /// <summary>
+        /// Otisk zapamatovaného certifikátu pro podpis (LastSignCertFilename), nebo null.
+        /// </summary>
+        public static string LastSignCertThumbprint
+        {
+            get { return File.Exists(Configuration.LastSignCertFilename) ? File.ReadAllText(Configuration.LastSignCertFilename).Trim() : null; }
+        }
+
+        /// <summary>
+        /// Zapamatuje certifikát pro podpis, nebo zapomene zapamatovaný.
+        /// </summary>
+        public static void RememberSignCertificate(X509Certificate2 cert)
+        {
+            if (Configuration.RememberSignCertificate)
+                File.WriteAllText(Configuration.LastSignCertFilename, cert.Thumbprint);
+            else
+                FileServicesHelper.DeleteFile(Configuration.LastSignCertFilename);
         }
     }
 }

@@ -28,10 +28,15 @@ namespace NorreMex.Helpers
 
         public static void Serialize<T>(T obj, string fileName)
         {
+            File.WriteAllText(fileName, SerializeToString(obj));
+        }
+
+        public static string SerializeToString<T>(T obj)
+        {
             using (var writer = new Utf8StringWriter())
             {
                 new XmlSerializer(typeof(T)).Serialize(writer, obj);
-                File.WriteAllText(fileName, writer.ToString());
+                return writer.ToString();
             }
         }
 

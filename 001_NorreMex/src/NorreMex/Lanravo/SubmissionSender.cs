@@ -2,8 +2,11 @@ using System;
 using System.IO;
 using System.Net;
 using System.Security.Cryptography.X509Certificates;
+using System.Text;
+using System.Threading;
 
 using NorreMex.Common;
+using NorreMex.Cssz.Lanravo;
 using NorreMex.Enums;
 using NorreMex.Helpers;
 
@@ -32,6 +35,38 @@ namespace NorreMex.Lanravo
             var service = new LanravoService(Configuration.IsTestEnvironment);
             service.SendSubmission(envelope.CsszMessage, EtypeToGovtalkClass.TypesOfGovTalk[documentType]);
             return service;
+        }
+
+        /// <summary>
+        /// Ptá se brány na odpověď, dokud nenese ProcessingResponse; po několika pokusech to vzdá.
+        /// </summary>
+        public static LanravoService PollForAnswer(string correlationId)
+        {
+            for (int i = 0; i < 5; i++)
+            {
+                if (i > 0)
+                    Thread.Sleep(2000);
+
+                var service = new LanravoService(Configuration.IsTestEnvironment);
+                service.PollForResponse(correlationId, Configuration.VS);
+                if (service.ResponseData.GovTalkErrors != null)
+                    throw new ArgumentException(GetGovTalkErrors(service.ResponseData));
+                if (service.ResponseBody.ProcessingResponse != null)
+                    return service;
+            }
+
+            throw new TimeoutException(string.Format("Odpověď na podání {0} zatím není k dispozici. Zkuste to později.", correlationId));
+        }
+
+        /// <summary>
+        /// Text chyb GovTalk z odpovědi brány.
+        /// </summary>
+        public static string GetGovTalkErrors(PollResponseData data)
+        {
+            var sb = new StringBuilder("Brána vrátila chybu:\r\n");
+            foreach (var err in data.GovTalkErrors.Errors)
+                sb.AppendFormat("{0} ({1}): {2}\r\n", err.Number, err.Id, err.Text);
+            return sb.ToString();
         }
 
         /// <summary>

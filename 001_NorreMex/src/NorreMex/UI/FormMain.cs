@@ -1,6 +1,5 @@
 using System;
 using System.IO;
-using System.Security.Cryptography.X509Certificates;
 using System.Text;
 using System.Windows.Forms;
 
@@ -25,33 +24,18 @@ namespace NorreMex.UI
         }
 
         /// <summary>
-        /// Certifikáty s privátním klíčem z osobního úložiště uživatele; zapamatovaný se předvybere.
+        /// Certifikáty pro podpis; zapamatovaný se předvybere.
         /// </summary>
         private void LoadCertificates()
         {
-            string lastThumbprint = File.Exists(Configuration.LastSignCertFilename) ? File.ReadAllText(Configuration.LastSignCertFilename).Trim() : null;
+            string lastThumbprint = CertificateHelper.LastSignCertThumbprint;
             checkBoxRemember.Checked = lastThumbprint != null;
-
-            var store = new X509Store(StoreName.My, StoreLocation.CurrentUser);
-            store.Open(OpenFlags.ReadOnly);
-            foreach (X509Certificate2 cert in store.Certificates)
+            foreach (CertificateInfo info in CertificateHelper.GetSigningCertificates())
             {
-                if (!cert.HasPrivateKey)
-                    continue;
-
-                var info = new CertificateInfo
-                {
-                    IssuedTo = cert.GetNameInfo(X509NameType.SimpleName, false),
-                    IssuedBy = cert.GetNameInfo(X509NameType.SimpleName, true),
-                    ValidFrom = cert.NotBefore,
-                    ValidTo = cert.NotAfter,
-                    Certificate = cert
-                };
                 var item = new ListViewItem(new[] { info.IssuedTo, info.IssuedBy, info.ValidFrom.ToString("dd.MM.yyyy"), info.ValidTo.ToString("dd.MM.yyyy") }) { Tag = info };
                 listViewCertificates.Items.Add(item);
-                item.Selected = cert.Thumbprint == lastThumbprint;
+                item.Selected = info.Certificate.Thumbprint == lastThumbprint;
             }
-            store.Close();
         }
 
         private void buttonSend_Click(object sender, EventArgs e)
@@ -64,10 +48,7 @@ namespace NorreMex.UI
 
             var info = (CertificateInfo)listViewCertificates.SelectedItems[0].Tag;
             Configuration.RememberSignCertificate = checkBoxRemember.Checked;
-            if (Configuration.RememberSignCertificate)
-                File.WriteAllText(Configuration.LastSignCertFilename, info.Certificate.Thumbprint);
-            else
-                FileServicesHelper.DeleteFile(Configuration.LastSignCertFilename);
+            CertificateHelper.RememberSignCertificate(info.Certificate);
 
             Cursor = Cursors.WaitCursor;
             string correlationId = null, error = null;

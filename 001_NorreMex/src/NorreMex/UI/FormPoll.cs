@@ -34,7 +34,7 @@ namespace NorreMex.UI
                 var service = Poll(Configuration.CorrId);
                 if (service.ResponseData.GovTalkErrors != null)
                 {
-                    error = GetGovTalkErrors(service);
+                    error = SubmissionSender.GetGovTalkErrors(service.ResponseData);
                     textBoxResult.Text = error;
                 }
                 else
@@ -66,14 +66,6 @@ namespace NorreMex.UI
             service.PollForResponse(correlationId, Configuration.VS);
             ExportHelper.ExportToXml(Configuration.CompleteResponseMessageFilename, service.ResponseData);
             return service;
-        }
-
-        private static string GetGovTalkErrors(LanravoService service)
-        {
-            var sb = new StringBuilder("Brána vrátila chybu:\r\n");
-            foreach (var err in service.ResponseData.GovTalkErrors.Errors)
-                sb.AppendFormat("{0} ({1}): {2}\r\n", err.Number, err.Id, err.Text);
-            return sb.ToString();
         }
 
         private static string GetProcessingResult(LanravoService service)
