@@ -174,7 +174,7 @@ namespace PDFCreatorPilotLib
             XGraphics graphics = Graphics();
             List<string> lines = new List<string>();
             // a tab is drawn as four spaces (DejaVu has no tab glyph)
-            foreach (string paragraph in text.Replace("\t", "    ").Split('\n'))
+            foreach (string paragraph in text.Replace("\t", "    ").Replace("\r", string.Empty).Split('\n'))
             {
                 string line = null;
                 foreach (string word in paragraph.Split(' '))

@@ -108,13 +108,13 @@ static class Gateway
         if (!Classes.Contains(tclass))
             return Result("SubmitResult", null, null, partId, 1003, $"Neznámá třída podání „{tclass}“.");
 
-        var vs = optionals?.Elements().FirstOrDefault(o => Child(o, "ParameterName")?.Value == "key");
+        var key = optionals?.Elements().FirstOrDefault(o => Child(o, "ParameterName")?.Value == "key");
         var id = Guid.NewGuid().ToString().ToUpperInvariant();
         Filings[id] = new Filing
         {
             Class = tclass,
             EType = message.Attribute("eType")?.Value,
-            Vs = Child(vs, "ParameterValue")?.Value,
+            Vs = Child(key, "ParameterValue")?.Value,
             Document = document
         };
         return Result("SubmitResult", null, id, null, 0, null);
@@ -205,11 +205,10 @@ static class Gateway
         var from = Child(interval, "DatumOd").Value;
         var to = Child(interval, "DatumDo").Value;
 
-        // The copy of the file's wrapper keeps the prefixes the xsi:type values refer to.
-        var selected = new XElement(notices);
-        selected.Elements()
-            .Where(n => Child(Child(n, "Zamestnani"), "VariabilniSymbol")?.Value != vs || !InPeriod(Child(n, "DatumVznikuNotifikace").Value, from, to))
-            .Remove();
+        // The file's wrapper with its namespace declarations: the xsi:type values refer to their prefixes.
+        var selected = new XElement(notices.Name, notices.Attributes(),
+            notices.Elements().Where(n => Child(Child(n, "Zamestnani"), "VariabilniSymbol")?.Value == vs
+                && InPeriod(Child(n, "DatumVznikuNotifikace").Value, from, to)));
         return new XElement(Dzdpn + "DZDPNOdpoved",
             new XElement(Dzdpn + "IntervalNotifikaci", new XElement(Dzdpn + "DatumOd", from), new XElement(Dzdpn + "DatumDo", to)),
             selected);

@@ -105,7 +105,7 @@ namespace NorreMex.Lanravo
                 Received = received,
                 ReceivedToXmlString = received.ToString("yyyy-MM-ddTHH:mm:ss"),
                 ResponseType = responseType,
-                Error = error,
+                Error = error == null ? null : error.Replace("\r\n", " ").Trim(),
                 Subject = Configuration.Subject,
                 Period = Configuration.Period,
                 Sender = Configuration.Sender,

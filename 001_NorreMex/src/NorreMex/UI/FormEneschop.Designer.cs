@@ -35,20 +35,20 @@ namespace NorreMex.UI
             // 
             this.labelPeriod.Location = new System.Drawing.Point(12, 15);
             this.labelPeriod.Name = "labelPeriod";
-            this.labelPeriod.Size = new System.Drawing.Size(80, 20);
+            this.labelPeriod.Size = new System.Drawing.Size(100, 20);
             this.labelPeriod.Text = "Období od - do:";
             // 
             // dateTimePickerFrom
             // 
             this.dateTimePickerFrom.Format = System.Windows.Forms.DateTimePickerFormat.Short;
-            this.dateTimePickerFrom.Location = new System.Drawing.Point(100, 12);
+            this.dateTimePickerFrom.Location = new System.Drawing.Point(114, 12);
             this.dateTimePickerFrom.Name = "dateTimePickerFrom";
             this.dateTimePickerFrom.Size = new System.Drawing.Size(120, 20);
             // 
             // dateTimePickerTo
             // 
             this.dateTimePickerTo.Format = System.Windows.Forms.DateTimePickerFormat.Short;
-            this.dateTimePickerTo.Location = new System.Drawing.Point(230, 12);
+            this.dateTimePickerTo.Location = new System.Drawing.Point(240, 12);
             this.dateTimePickerTo.Name = "dateTimePickerTo";
             this.dateTimePickerTo.Size = new System.Drawing.Size(120, 20);
             // 

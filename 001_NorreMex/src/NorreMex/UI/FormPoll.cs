@@ -28,7 +28,7 @@ namespace NorreMex.UI
             }
 
             Cursor = Cursors.WaitCursor;
-            string error = null;
+            string error = null, documentType = null;
             try
             {
                 var service = Poll(Configuration.CorrId);
@@ -39,6 +39,7 @@ namespace NorreMex.UI
                 }
                 else
                 {
+                    documentType = service.ResponseBody.ProcessingResult.type;
                     var processingError = service.MessageBodyProcessingResultError ?? service.ResponseBody.ProcessingResult.Error;
                     error = processingError != null && processingError.RaisedBy != null ? processingError.Value : null;
                     textBoxResult.Text = GetProcessingResult(service) + (error != null ? "Chyba zpracování: " + error : string.Empty);
@@ -54,7 +55,7 @@ namespace NorreMex.UI
                 Cursor = Cursors.Default;
             }
 
-            SubmissionSender.WriteRecord(Configuration.DocumentType.ToString(), Configuration.CorrId, error == null ? "OK" : "CHYBA", error);
+            SubmissionSender.WriteRecord(documentType, Configuration.CorrId, error == null ? "OK" : "CHYBA", error);
         }
 
         /// <summary>
