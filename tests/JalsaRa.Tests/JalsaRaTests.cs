@@ -1,44 +1,14 @@
 using System;
 using System.Diagnostics;
 using System.IO;
-using System.Net.Sockets;
 using System.Text;
-using System.Threading;
 using JalsaRa.BL;
 using Xunit;
+using Zenrolia.Tests;
 
 namespace JalsaRa.Tests
 {
-    /// <summary>
-    /// Starts the ARES stand-in (stubs/Services, built) when nothing listens on localhost:44380,
-    /// and stops it again after the tests.
-    /// </summary>
-    public sealed class AresStandIn : IDisposable
-    {
-        private readonly Process m_process;
-
-        public AresStandIn()
-        {
-            if (Listening()) return;
-            string dll = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory,
-                "../../../../../stubs/Services/bin/Debug/net10.0/Services.dll"));
-            m_process = Process.Start(new ProcessStartInfo("dotnet", "\"" + dll + "\"") { UseShellExecute = false });
-            for (int i = 0; i < 150 && !Listening(); i++) Thread.Sleep(100);
-        }
-
-        private static bool Listening()
-        {
-            try { using (new TcpClient("localhost", 44380)) return true; }
-            catch (SocketException) { return false; }
-        }
-
-        public void Dispose()
-        {
-            if (m_process != null) { m_process.Kill(); m_process.Dispose(); }
-        }
-    }
-
-    public class JalsaRaTests : IClassFixture<AresStandIn>
+    public class JalsaRaTests : IClassFixture<ServicesStandIn>
     {
         private const string Name = "Účetní kancelář Řehořová s.r.o.";
 

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
@@ -8,51 +9,27 @@ using System.Security.Cryptography.Pkcs;
 using System.Security.Cryptography.X509Certificates;
 using System.Security.Cryptography.Xml;
 using System.Text;
-using System.Threading;
 using System.Threading.Tasks;
 using System.Xml.Linq;
 using NorreMex.Common;
+using NorreMex.Eneschopenka;
+using NorreMex.Eneschopenka.Api_15.Dzdpn20v2_Dznp25;
 using NorreMex.Enums;
 using NorreMex.Helpers;
+using NorreMex.JMHZ;
+using ItemsChoiceType = NorreMex.JMHZ.ItemsChoiceType;
 using NorreMex.Lanravo;
 using NorreMex.UI;
+using PdfSharp.Pdf.IO;
 using Rebex.Net;
 using Rebex.Samples;
 using Xunit;
+using Zenrolia.Tests;
 
 namespace NorreMex.Tests
 {
-    /// <summary>
-    /// Starts the gateway stand-in (stubs/Services, built) when nothing listens on localhost:44380,
-    /// and stops it again after the tests.
-    /// </summary>
-    public sealed class GatewayStandIn : IDisposable
-    {
-        private readonly Process m_process;
-
-        public GatewayStandIn()
-        {
-            if (Listening()) return;
-            string dll = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory,
-                "../../../../../stubs/Services/bin/Debug/net10.0/Services.dll"));
-            m_process = Process.Start(new ProcessStartInfo("dotnet", "\"" + dll + "\"") { UseShellExecute = false });
-            for (int i = 0; i < 150 && !Listening(); i++) Thread.Sleep(100);
-        }
-
-        private static bool Listening()
-        {
-            try { using (new TcpClient("localhost", 44380)) return true; }
-            catch (SocketException) { return false; }
-        }
-
-        public void Dispose()
-        {
-            if (m_process != null) { m_process.Kill(); m_process.Dispose(); }
-        }
-    }
-
     // One class: Configuration and Program hold static settings, so these tests must not run in parallel.
-    public class NorreMexTests : IClassFixture<GatewayStandIn>
+    public class NorreMexTests : IClassFixture<ServicesStandIn>
     {
         private const string Gateway = "https://localhost:44380/LANRAVO/";
         private static readonly string Bin = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory,
@@ -165,10 +142,21 @@ namespace NorreMex.Tests
             finally { AppDomain.Unload(domain); }
         }
 
-        /// <summary>The settings FormMain's and FormPoll's steps read, and the binding Program makes on Mono.</summary>
-        private static string Configure(string name)
+        /// <summary>The settings the windows' steps read, and the call type and binding Program sets on Mono.</summary>
+        private static string Configure(string name, CallTypes callType = CallTypes.ELPODPIS)
         {
             string folder = NewFolder(name);
+            Configuration.CallType = callType;
+            Configuration.UserEncryptCerthPath = Path.Combine(Bin, "../../../../../../stubs/certs/user-enc.pfx");
+            Configuration.UserEncryptCertPass = "heslo";
+            Configuration.DecryptedXmlFilename = Path.Combine(folder, "odpoved-desifrovana.xml");
+            Configuration.OutputPdfFileName = Path.Combine(folder, "vystup.pdf");
+            Configuration.VznikDpnPdf = Path.Combine(Bin, "Templates", "vznik.pdf");
+            Configuration.TrvaniDpnPdf = Path.Combine(Bin, "Templates", "trvani.pdf");
+            Configuration.UkonceniDpnPdf = Path.Combine(Bin, "Templates", "ukonceni.pdf");
+            Configuration.ZmenyDpnPdf = Path.Combine(Bin, "Templates", "zmena.pdf");
+            Configuration.StornoDpnPdf = Path.Combine(Bin, "Templates", "storno.pdf");
+            Configuration.DznpPdf = Path.Combine(Bin, "Templates", "dznp.pdf");
             Configuration.IsTestEnvironment = true;
             Configuration.TestingUrl = Gateway + "ws/public.svc";
             Configuration.CsszEncryptCertPath = Path.Combine(folder, "cssz.cer");
@@ -274,7 +262,7 @@ namespace NorreMex.Tests
         [Fact]
         public void N2_PollGetsTheProcessingResultAndSavesTheWholeAnswer()
         {
-            Configure("n2");
+            Configure("n2", CallTypes.ELDOTAZ);
             string id = SubmissionSender.Send(Document(), ETypes.Pvpoj25, Signer()).CorrelationId;
 
             LanravoService service = FormPoll.Poll(id);
@@ -291,7 +279,7 @@ namespace NorreMex.Tests
         [Fact]
         public void N2_AnUnknownIdGetsTheGovTalkErrorText()
         {
-            Configure("n2-unknown");
+            Configure("n2-unknown", CallTypes.ELDOTAZ);
 
             LanravoService service = FormPoll.Poll("NEZNAME-ID");
 
@@ -304,7 +292,7 @@ namespace NorreMex.Tests
         [Fact]
         public void N2_ItemsWithoutSqnrAreDropped()
         {
-            Configure("n2-sqnr");
+            Configure("n2-sqnr", CallTypes.ELDOTAZ);
             string id = SubmissionSender.Send(Document(), ETypes.Pvpoj25, Signer()).CorrelationId;
             TcpListener free = TcpListener.Create(0);
             free.Start();
@@ -345,6 +333,218 @@ namespace NorreMex.Tests
             context.Response.ContentType = "application/soap+xml; charset=utf-8";
             context.Response.OutputStream.Write(bytes, 0, bytes.Length);
             context.Response.Close();
+        }
+
+        // FormEneschop.SendAndParse: send, poll, save and decrypt the answer, load it with the parser.
+        private static EneschopenkaZenroviaParser SendAndParse<T>(T request, ETypes documentType)
+        {
+            string id = SubmissionSender.Send(Encoding.UTF8.GetBytes(XmlHelper.SerializeToString(request)), documentType, Signer()).CorrelationId;
+            new EneschopenkaServices().SaveEncryptedFullMessage(Configuration.CompleteResponseMessageFilename, SubmissionSender.PollForAnswer(id).ResponseData);
+            return new EneschopenkaZenroviaParser(EtypeToGovtalkClass.TypesOfGovTalk[documentType].ToString());
+        }
+
+        private static int Pages()
+        {
+            using (var pdf = PdfReader.Open(Configuration.OutputPdfFileName, PdfDocumentOpenMode.Import)) return pdf.PageCount;
+        }
+
+        [Fact]
+        public void N3_DownloadsTheNoticesOfAPeriodIntoOnePdfPageEach()
+        {
+            Configure("n3", CallTypes.ENESCHOP);
+            var request = new DzdpnType
+            {
+                VENDOR = new DzdpnTypeVENDOR { productName = Configuration.AppName, productVersion = Configuration.AppVersion },
+                SENDER = new DzdpnTypeSENDER(),
+                Zamestnavatel = new ZamestnavatelType { VS = Configuration.VS },
+                IntervalNotifikaci = new IntervalNotifikaciType { DatumOd = new DateTime(2025, 1, 1), DatumDo = new DateTime(2025, 3, 31) },
+                SifrovaciCertifikat = CertificateHelper.UserEncyptCert.RawData
+            };
+
+            EneschopenkaZenroviaParser parser = SendAndParse(request, ETypes.DZDPN20V2);
+            new PdfBuilder(GOVTALK_CLASSES.CSSZ_DZDPN).BuildPdf(parser.ParseDzdpnNotifications());
+
+            Assert.Equal("01.01.2025 - 31.03.2025", parser.IntervalNotifikaci);
+            Assert.Equal(new[] { 3, 1, 1, 2, 1, 8 }, new[] { parser.VznikDpnCount, parser.TrvaniDpnCount, parser.UkonceniDpnCount,
+                parser.ZmenaDpnCount, parser.StornoDpnCount, parser.TotalDpnCount });
+            Assert.Equal(8, Pages());
+        }
+
+        // By period: one page per record. By decision number: one page per record of an OK number, one page
+        // with the error of a CHYBA number. (The empty first page of the document is gone.)
+        [Theory]
+        [InlineData(null, "období 8", 8)]
+        [InlineData("EB10000006", "EB10000006 OK 2", 2)]
+        [InlineData("EB99999999", "EB99999999 CHYBA", 1)]
+        public void N3_DownloadsBenefitRecordsByPeriodOrDecisionNumberIntoAPdf(string decision, string answer, int pages)
+        {
+            Configure("n3-dznp", CallTypes.ENESCHOP);
+            var request = new DznpType { Zamestnavatel = new ZamestnavatelType { VS = Configuration.VS }, SifrovaciCertifikat = CertificateHelper.UserEncyptCert.RawData };
+            if (decision == null)
+                request.Item = new DznpTypeVratDzNpZaObdobi { DatumOd = new DateTime(2025, 1, 1), DatumDo = new DateTime(2025, 3, 31) };
+            else
+                request.Item = new DznpTypeVratDzNpDleCislaRozhodnuti { CisloRozhodnuti = new[] { decision } };
+
+            DznpOdpovedData data = SendAndParse(request, ETypes.DZNP25).ParseDznpNotifications();
+            new PdfBuilder(GOVTALK_CLASSES.CSSZ_DZNP).BuildPdf(data);
+
+            Assert.Equal(answer, data.OdpovedZaObdobi != null ? "období " + data.OdpovedZaObdobi.OdpovedData.CelkovyPocetZaznamu
+                : string.Join(";", data.OdpovedDleCislaRozhodnuti.DzNpDleCislaRozhodnuti.Select(d => (d.CisloRozhodnuti + " " + d.Status.Kod + " " + d.OdpovedData?.CelkovyPocetZaznamu).Trim())));
+            Assert.Equal(pages, Pages());
+        }
+
+        /// <summary>Writes a decrypted answer where FormEneschop's steps leave it, and loads it with the parser.</summary>
+        private static EneschopenkaZenroviaParser Parser(string name, GOVTALK_CLASSES govTalkClass, string answer)
+        {
+            Configure(name, CallTypes.ENESCHOP);
+            File.WriteAllText(Configuration.DecryptedXmlFilename, answer);
+            return new EneschopenkaZenroviaParser(govTalkClass.ToString());
+        }
+
+        private static string Dzdpn(IEnumerable<string> notices)
+        {
+            return "<DZDPNOdpoved xmlns='http://schemas.cssz.cz/nem/DZDPN20-V2' xmlns:xsi='http://www.w3.org/2001/XMLSchema-instance' "
+                + "xmlns:n='urn:cz:isvs:cssz:schemas:IkrMessageTypes:v2' xmlns:i='urn:cz:isvs:cssz:schemas:IkrMessageTypes:v1'><IntervalNotifikaci>"
+                + "<DatumOd>2025-01-01</DatumOd><DatumDo>2025-03-31</DatumDo></IntervalNotifikaci><Notifikace>" + string.Concat(notices) + "</Notifikace></DZDPNOdpoved>";
+        }
+
+        // A notice of the kind with the parts the kinds need; each kind skips the elements it does not have (the
+        // doctor of each kind: LekarVystavil, LekarPotvrdil, LekarRozhodl, Lekar).
+        private static string Notice(string kind, string parts, string doctor = "")
+        {
+            return "<Notifikace xsi:type='n:" + kind + "'><n:Zamestnani/><n:Zamestnanec/><n:UpresneniNeschopnosti/>" + parts + string.Concat(
+                new[] { "LekarVystavil", "LekarPotvrdil", "LekarRozhodl", "Lekar" }.Select(e => "<n:" + e + "><i:JmenoLekare>MUDr. Hana Jelínková</i:JmenoLekare>" + doctor + "</n:" + e + ">")) + "</Notifikace>";
+        }
+
+        // One Vznik, two Trvani, three Ukonceni, four Zmena, five Storno, and six Oznam, which are none of these.
+        [Fact]
+        public void N3_EachKindOfNoticeIsCountedInItsOwnListAndAnOznamIsSkipped()
+        {
+            string[] kinds = { "VznikDpnInfoV2Type", "TrvaniDpnInfoV2Type", "UkonceniDpnInfoV2Type", "ZmenaDpnInfoV2Type", "StornoDpnInfoV2Type", "VznikDpnOznamV2Type" };
+            EneschopenkaZenroviaParser parser = Parser("n3-kinds", GOVTALK_CLASSES.CSSZ_DZDPN, Dzdpn(kinds.SelectMany((kind, i) => Enumerable.Repeat(Notice(kind, ""), i + 1))));
+
+            NeschopenkaData data = parser.ParseDzdpnNotifications();
+
+            Assert.Equal(new[] { 1, 2, 3, 4, 5, 15 }, new[] { parser.VznikDpnCount, parser.TrvaniDpnCount, parser.UkonceniDpnCount,
+                parser.ZmenaDpnCount, parser.StornoDpnCount, parser.TotalDpnCount });
+            Assert.Equal(new[] { 1, 2, 3, 4, 5 }, new[] { data.VznikDpnDataList.Count, data.TrvaniDpnDataList.Count, data.UkonceniDpnDataList.Count,
+                data.ZmenaDpnDataList.Count, data.StornoDpnDataList.Count });
+        }
+
+        // The address and outings (Vznik, Zmena) and the doctor's ICPE address (Vznik, Trvani, Ukonceni, Zmena), with and
+        // without an orientation number and an end date.
+        [Theory]
+        [InlineData("5", "2025-02-02", "od 12.01.2025 do 02.02.2025\r\nKrátká 1520/5, Brno, 60200,CZ\r\n", "od 13.01.2025 do 02.02.2025\r\n09:00 - 11:00\r\n", "Krátká 1520/5, 60200 Brno (CZ)")]
+        [InlineData(null, null, "od 12.01.2025 \r\nKrátká 1520, Brno, 60200,CZ\r\n", "od 13.01.2025 \r\n09:00 - 11:00\r\n", "Krátká 1520, 60200 Brno (CZ)")]
+        public void N3_AddressesOutingsAndIcpeWithAndWithoutOrientationNumberAndEnd(string orientation, string end, string address, string outings, string icpe)
+        {
+            string place = "<x:Ulice>Krátká</x:Ulice><x:CisloPopisne>1520</x:CisloPopisne>" + (orientation == null ? "" : "<x:CisloOrientacni>" + orientation + "</x:CisloOrientacni>")
+                + "<x:NazevObce>Brno</x:NazevObce><x:PostovniSmerovaciCislo>60200</x:PostovniSmerovaciCislo><x:KodStatu>CZ</x:KodStatu>";
+            string parts = "<n:AdresaMistaPobytu>" + place.Replace("x:", "n:") + "<n:DatumAdresaOd>2025-01-12</n:DatumAdresaOd>"
+                + (end == null ? "" : "<n:DatumAdresaDo>" + end + "</n:DatumAdresaDo>") + "</n:AdresaMistaPobytu><n:Vychazky><i:DatumVychazkyOd>2025-01-13</i:DatumVychazkyOd>"
+                + (end == null ? "" : "<i:DatumVychazkyDo>" + end + "</i:DatumVychazkyDo>") + "<i:IntervalVychazek><i:CasOd>09:00</i:CasOd><i:CasDo>11:00</i:CasDo></i:IntervalVychazek></n:Vychazky>";
+            string[] kinds = { "VznikDpnInfoV2Type", "TrvaniDpnInfoV2Type", "UkonceniDpnInfoV2Type", "ZmenaDpnInfoV2Type" };
+
+            NeschopenkaData data = Parser("n3-formats", GOVTALK_CLASSES.CSSZ_DZDPN,
+                Dzdpn(kinds.Select(kind => Notice(kind, parts, "<i:AdresaIcpe>" + place.Replace("x:", "i:") + "</i:AdresaIcpe>")))).ParseDzdpnNotifications();
+
+            Assert.Equal(new[] { address, address, outings, outings }, new[] { data.VznikDpnDataList[0].AdresaPobytu, data.ZmenaDpnDataList[0].AdresaPobytu,
+                data.VznikDpnDataList[0].VychazkyInterval, data.ZmenaDpnDataList[0].VychazkyInterval });
+            Assert.Equal(new[] { icpe, icpe, icpe, icpe }, new[] { data.VznikDpnDataList[0].AdresaICPE, data.TrvaniDpnDataList[0].AdresaICPE,
+                data.UkonceniDpnDataList[0].AdresaICPE, data.ZmenaDpnDataList[0].AdresaICPE });
+        }
+
+        // ZmenaAtributu: " *" after the dates (an open end is empty, then the marker), the address and the doctor;
+        // flags for the outings and the incapacity details.
+        [Theory]
+        [InlineData(null, "", "02.03.2025|||MUDr. Hana Jelínková|False|False")]
+        [InlineData(null, "datumNeschopenDo", "02.03.2025| *||MUDr. Hana Jelínková|False|False")]
+        [InlineData("2025-03-20", "datumNeschopenOd datumNeschopenDo adresaMistaPobytu lekar vychazky upresneniNeschopnosti",
+            "02.03.2025 *|20.03.2025 *| *|MUDr. Hana Jelínková *|True|True")]
+        public void N3_TheChangedFieldsOfAZmenaAreMarked(string end, string changed, string marked)
+        {
+            string parts = "<n:DatumNeschopenOd>2025-03-02</n:DatumNeschopenOd>" + (end == null ? "" : "<n:DatumNeschopenDo>" + end + "</n:DatumNeschopenDo>")
+                + string.Concat(changed.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries).Select(a => "<n:ZmenaAtributu>" + a + "</n:ZmenaAtributu>"));
+
+            ZmenaDpnData zmena = Parser("n3-zmena", GOVTALK_CLASSES.CSSZ_DZDPN, Dzdpn(new[] { Notice("ZmenaDpnInfoV2Type", parts) })).ParseDzdpnNotifications().ZmenaDpnDataList.Single();
+
+            Assert.Equal(marked, string.Join("|", zmena.sDatumNeschopenOd, zmena.sDatumNeschopenDo, zmena.AdresaPobytu, zmena.LekarJmeno,
+                zmena.VychazkyChanged, zmena.UpresneniNeschopnostiChanged));
+        }
+
+        // An answer element of no known kind leaves Item empty (XmlSerializer skips it).
+        [Fact]
+        public void N3_ADznpAnswerOfAnUnknownKindIsRefused()
+        {
+            EneschopenkaZenroviaParser parser = Parser("n3-unknown", GOVTALK_CLASSES.CSSZ_DZNP, "<DZNPOdpoved xmlns='http://schemas.cssz.cz/nem/DZNP/2025' verze='2025.1'>"
+                + "<Zamestnavatel><VS xmlns='urn:cz:isvs:cssz:schemas:IkrMessageTypes:v1'>1234567890</VS></Zamestnavatel><VratDzNpNeznamouOdpoved /></DZNPOdpoved>");
+
+            Assert.Equal("DZNP - neznámý typ odpovědi.", Assert.Throws<ArgumentException>(() => parser.ParseDznpNotifications()).Message);
+        }
+
+        [Fact]
+        public void N3_AnAnswerOfAnotherClassIsSavedRawAndRefused()
+        {
+            Configure("n3-pvpoj", CallTypes.ENESCHOP);
+            var service = new LanravoService(true);
+            service.PollForResponse(SubmissionSender.Send(Document(), ETypes.Pvpoj25, Signer()).CorrelationId, Configuration.VS);
+
+            var error = Assert.Throws<ArgumentException>(() => new EneschopenkaServices().SaveEncryptedFullMessage(Configuration.CompleteResponseMessageFilename, service.ResponseData));
+
+            Assert.Equal("Typ podání není DZDPN nebo DZNP", error.Message);
+            Assert.Contains("<ProcessingResult type=\"CSSZ_PVPOJ\">", File.ReadAllText(Configuration.CompleteResponseMessageFilename));
+            Assert.False(File.Exists(Configuration.DecryptedXmlFilename));
+        }
+
+        // FormDotazJmhz's query by report id (year null) or by month and year, sent as DZMH25.
+        private static string AskDzmh(string idOrMonth, string year)
+        {
+            var request = new DzmhType { vs = Configuration.VS };
+            if (year == null)
+            {
+                request.Items = new object[] { idOrMonth };
+                request.ItemsElementName = new[] { ItemsChoiceType.idPodani };
+            }
+            else
+            {
+                request.Items = new object[] { idOrMonth, year };
+                request.ItemsElementName = new[] { ItemsChoiceType.mesic, ItemsChoiceType.rok };
+            }
+            request.sifrovaciCertifikat = Convert.ToBase64String(CertificateHelper.UserEncyptCert.RawData);
+            return SubmissionSender.Send(Encoding.UTF8.GetBytes(XmlHelper.SerializeToString(request)), ETypes.DZMH25, Signer()).CorrelationId;
+        }
+
+        // The answer's state and errors (castPodani, typChyby, kod), or the query's error when nothing is found; one page.
+        [Theory]
+        [InlineData("JMHZ-2025-000214", null, "JMHZ-2025-000214|2/2025|ZPRACOVANO_S_CHYBOU|souhrn zpracovani S014|pvpoj zpracovani E102|form prijem F007|nezarazeno zpracovani N001")]
+        [InlineData("3", "2025", "JMHZ-2025-000298|3/2025|PRIJATO")]
+        [InlineData("JMHZ-2025-999999", null, "JMHZ-2025-999999|/||NENALEZENO Hlášení JMHZ-2025-999999 pro VS 1234567890 nebylo nalezeno.")]
+        public void N4_AsksForTheStateOfAMonthlyReportAndPrintsIt(string idOrMonth, string year, string state)
+        {
+            Configure("n4", CallTypes.DOTAZ_JMHZ);
+
+            DzmhOdpovedType answer = SubmissionSender.PollForAnswer(AskDzmh(idOrMonth, year)).DzmhOdpoved;
+            new PdfBuilder(GOVTALK_CLASSES.CSSZ_DZMH).BuildPdf(answer);
+
+            var parts = new List<string> { answer.idPodani, answer.mesic + "/" + answer.rok, answer.stav };
+            parts.AddRange((answer.chyba ?? new chybaType[0]).Select(c => c.castPodani + " " + c.typChyby + " " + c.kod));
+            if (answer.chybaDotazu != null) parts.Add(answer.chybaDotazu.kod + " " + answer.chybaDotazu.text);
+            Assert.Equal(state, string.Join("|", parts));
+            Assert.Equal(1, Pages());
+        }
+
+        // The DZMH answer is decrypted, then decompressed and read only for DOTAZ_JMHZ (the test above reads it).
+        [Fact]
+        public void N4_PolledForAnotherCallTypeTheDzmhAnswerIsNotRead()
+        {
+            Configure("n4-eldotaz", CallTypes.DOTAZ_JMHZ);
+            string id = AskDzmh("JMHZ-2025-000101", null);
+            Configuration.CallType = CallTypes.ELDOTAZ;
+
+            LanravoService service = SubmissionSender.PollForAnswer(id);
+
+            Assert.Equal("aes128", service.ResponseBody.ProcessingResponse.Data.encryptionAlgorithm);
+            Assert.Null(service.DzmhOdpoved);
         }
     }
 }

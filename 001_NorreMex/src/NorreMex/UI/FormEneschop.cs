@@ -100,12 +100,13 @@ namespace NorreMex.UI
                 request.Item = new DznpTypeVratDzNpDleCislaRozhodnuti { CisloRozhodnuti = new[] { textBoxDecision.Text.Trim() } };
 
             DznpOdpovedData data = SendAndParse(XmlHelper.SerializeToString(request), ETypes.DZNP25, signer).ParseDznpNotifications();
-            new PdfBuilder(GOVTALK_CLASSES.CSSZ_DZNP).BuildPdf(data);
 
             var sb = new StringBuilder();
             if (data.OdpovedZaObdobi != null)
             {
                 query.CelkovyPocetZaznamu = Int32.Parse(data.OdpovedZaObdobi.OdpovedData.CelkovyPocetZaznamu);
+                if (query.CelkovyPocetZaznamu == 0)
+                    return string.Format("Za období {0:dd.MM.yyyy} - {1:dd.MM.yyyy} nejsou žádné záznamy o dávkách.", query.DatumOd, query.DatumDo);
                 sb.AppendFormat("Období: {0:dd.MM.yyyy} - {1:dd.MM.yyyy}\r\nPočet záznamů: {2}\r\n", query.DatumOd, query.DatumDo, query.CelkovyPocetZaznamu);
             }
             if (data.OdpovedDleCislaRozhodnuti != null)
@@ -113,6 +114,7 @@ namespace NorreMex.UI
                 foreach (var odpoved in data.OdpovedDleCislaRozhodnuti.DzNpDleCislaRozhodnuti)
                     sb.AppendFormat("Rozhodnutí {0}: {1}\r\n", odpoved.CisloRozhodnuti, odpoved.Status.Kod == StatusTypeKod.OK ? "počet záznamů " + odpoved.OdpovedData.CelkovyPocetZaznamu : odpoved.Status.Popis);
             }
+            new PdfBuilder(GOVTALK_CLASSES.CSSZ_DZNP).BuildPdf(data);
             sb.AppendFormat("PDF: {0}", Configuration.OutputPdfFileName);
             return sb.ToString();
         }
