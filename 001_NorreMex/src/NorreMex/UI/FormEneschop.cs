@@ -126,6 +126,7 @@ namespace NorreMex.UI
         {
             var sent = SubmissionSender.Send(Encoding.UTF8.GetBytes(request), documentType, signer.Certificate);
             var service = SubmissionSender.PollForAnswer(sent.CorrelationId);
+            ExportHelper.ExportAndDecryptToXML(Configuration.EncryptedXmlFilename, service.ResponseData);
             new EneschopenkaServices().SaveEncryptedFullMessage(Configuration.CompleteResponseMessageFilename, service.ResponseData);
             return new EneschopenkaZenroviaParser(EtypeToGovtalkClass.TypesOfGovTalk[documentType].ToString());
         }
