@@ -34,7 +34,7 @@ static class Gateway
 
     class Filing
     {
-        public string Class, EType, Vs;
+        public string Class, EType;
         public byte[] Document;
         public bool Polled;
     }
@@ -54,12 +54,11 @@ static class Gateway
             var header = Child(soap.Root, "Header");
             var messageId = Child(header, "MessageID")?.Value;
             var operation = Child(soap.Root, "Body").Elements().First();
-            var optionals = Child(operation, "optionals");
 
             switch (operation.Name.LocalName)
             {
                 case "Submit":
-                    return Reply("Submit", messageId, Submit(Child(operation, "tclass")?.Value, Child(operation, "bodies"), optionals, cssz));
+                    return Reply("Submit", messageId, Submit(Child(operation, "tclass")?.Value, Child(operation, "bodies"), cssz));
                 case "Poll":
                     return Reply("Poll", messageId, Poll(Child(operation, "correlationid")?.Value, gatewayData));
                 default:
@@ -72,7 +71,7 @@ static class Gateway
     static XElement Child(XElement parent, string localName) =>
         parent?.Elements().FirstOrDefault(e => e.Name.LocalName == localName);
 
-    static XElement Submit(string tclass, XElement bodies, XElement optionals, X509Certificate2 cssz)
+    static XElement Submit(string tclass, XElement bodies, X509Certificate2 cssz)
     {
         var part = Child(bodies, "BodyPart");
         var partId = Child(part, "Id")?.Value ?? "0";
@@ -108,13 +107,11 @@ static class Gateway
         if (!Classes.Contains(tclass))
             return Result("SubmitResult", null, null, partId, 1003, $"Neznámá třída podání „{tclass}“.");
 
-        var key = optionals?.Elements().FirstOrDefault(o => Child(o, "ParameterName")?.Value == "key");
         var id = Guid.NewGuid().ToString().ToUpperInvariant();
         Filings[id] = new Filing
         {
             Class = tclass,
             EType = message.Attribute("eType")?.Value,
-            Vs = Child(key, "ParameterValue")?.Value,
             Document = document
         };
         return Result("SubmitResult", null, id, null, 0, null);

@@ -3,6 +3,7 @@ namespace NorreMex.Helpers
     using System.Collections.Generic;
     using System.IO;
     using System.Security.Cryptography.X509Certificates;
+    using System.Windows.Forms;
     using NorreMex.CertsManager;
 
     public static class CertificateHelper
@@ -39,6 +40,20 @@ namespace NorreMex.Helpers
             }
             store.Close();
             return list;
+        }
+
+        /// <summary>
+        /// Naplní výběr certifikátů pro podpis a předvybere zapamatovaný.
+        /// </summary>
+        public static void ShowSigningCertificates(ComboBox comboBox)
+        {
+            var certificates = GetSigningCertificates();
+            comboBox.DataSource = certificates;
+            comboBox.DisplayMember = "IssuedTo";
+            string lastThumbprint = LastSignCertThumbprint;
+            var last = certificates.Find(info => info.Certificate.Thumbprint == lastThumbprint);
+            if (last != null)
+                comboBox.SelectedItem = last;
         }
 
         /// <summary>

@@ -12,10 +12,7 @@ namespace NorreMex.Helpers
     {
         public static T Deserialize<T>(string fileName)
         {
-            using (var reader = new StreamReader(fileName))
-            {
-                return (T)new XmlSerializer(typeof(T)).Deserialize(reader);
-            }
+            return DeserializeFromString<T>(File.ReadAllText(fileName));
         }
 
         public static T DeserializeFromString<T>(string xml)

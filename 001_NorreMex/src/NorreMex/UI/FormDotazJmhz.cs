@@ -22,11 +22,7 @@ namespace NorreMex.UI
             Text = Configuration.AppTitle;
             textBoxMonth.Text = DateTime.Today.AddMonths(-1).Month.ToString();
             textBoxYear.Text = DateTime.Today.AddMonths(-1).Year.ToString();
-            comboBoxCertificate.DataSource = CertificateHelper.GetSigningCertificates();
-            comboBoxCertificate.DisplayMember = "IssuedTo";
-            foreach (CertificateInfo info in (System.Collections.IList)comboBoxCertificate.DataSource)
-                if (info.Certificate.Thumbprint == CertificateHelper.LastSignCertThumbprint)
-                    comboBoxCertificate.SelectedItem = info;
+            CertificateHelper.ShowSigningCertificates(comboBoxCertificate);
         }
 
         private void buttonAsk_Click(object sender, EventArgs e)

@@ -23,11 +23,7 @@ namespace NorreMex.UI
             Text = Configuration.AppTitle;
             dateTimePickerFrom.Value = DateTime.Today.AddDays(1 - DateTime.Today.Day).AddMonths(-1);
             dateTimePickerTo.Value = DateTime.Today;
-            comboBoxCertificate.DataSource = CertificateHelper.GetSigningCertificates();
-            comboBoxCertificate.DisplayMember = "IssuedTo";
-            foreach (CertificateInfo info in (System.Collections.IList)comboBoxCertificate.DataSource)
-                if (info.Certificate.Thumbprint == CertificateHelper.LastSignCertThumbprint)
-                    comboBoxCertificate.SelectedItem = info;
+            CertificateHelper.ShowSigningCertificates(comboBoxCertificate);
         }
 
         private void buttonDownload_Click(object sender, EventArgs e)
