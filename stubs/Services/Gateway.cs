@@ -268,7 +268,8 @@ static class Gateway
         var month = Child(request, "mesic")?.Value;
         var year = Child(request, "rok")?.Value;
         var report = employers.Elements().Where(e => (string)e.Attribute("vs") == vs).Elements()
-            .LastOrDefault(r => id != null ? Child(r, "idPodani")?.Value == id : Child(r, "mesic")?.Value == month && Child(r, "rok")?.Value == year);
+            .LastOrDefault(r => id != null ? Child(r, "idPodani")?.Value == id
+                : (int?)Child(r, "mesic") == (int?)Child(request, "mesic") && (int?)Child(r, "rok") == (int?)Child(request, "rok"));
         return report ?? new XElement(Jmhz + "DZMHOdpoved",
             id != null ? new XElement(Jmhz + "idPodani", id) : null,
             month != null ? new[] { new XElement(Jmhz + "mesic", month), new XElement(Jmhz + "rok", year) } : null,

@@ -3,7 +3,9 @@
 // localhost with the certificate that stubs/certs.sh makes.
 // Usage: dotnet Services.dll [--port 44380] [--certs DIR]
 using Microsoft.AspNetCore.Server.Kestrel.Core;
+using System.Text;
 
+Encoding.RegisterProvider(CodePagesEncodingProvider.Instance);
 var builder = WebApplication.CreateBuilder(args);
 var port = int.Parse(builder.Configuration["port"] ?? "44380");
 var certs = builder.Configuration["certs"] ?? Path.Combine(AppContext.BaseDirectory, "..", "..", "..", "..", "certs");
