@@ -4,5 +4,5 @@ set -euo pipefail
 cd "$(dirname "$0")"
 export DEBIAN_FRONTEND=noninteractive
 apt-get update -q
-apt-get install -y -q mono-complete xvfb xauth libgdiplus fonts-dejavu-core openssl xdotool ca-certificates
+apt-get install -y -q mono-complete xvfb xauth libgdiplus fonts-dejavu-core openssl xdotool poppler-utils ca-certificates
 bash stubs/certs.sh --trust

@@ -8,6 +8,7 @@ using System.Net.Sockets;
 using System.Security.Cryptography.Pkcs;
 using System.Security.Cryptography.X509Certificates;
 using System.Security.Cryptography.Xml;
+using System.ServiceModel;
 using System.Text;
 using System.Threading.Tasks;
 using System.Xml.Linq;
@@ -69,7 +70,12 @@ namespace NorreMex.Tests
 
         private static string Xdotool(string arguments)
         {
-            var start = new ProcessStartInfo("timeout", "30 xdotool " + arguments) { UseShellExecute = false, RedirectStandardOutput = true };
+            return Output("timeout", "30 xdotool " + arguments);
+        }
+
+        private static string Output(string program, string arguments)
+        {
+            var start = new ProcessStartInfo(program, arguments) { UseShellExecute = false, RedirectStandardOutput = true, StandardOutputEncoding = Encoding.UTF8 };
             using (Process process = Process.Start(start))
             {
                 string output = process.StandardOutput.ReadToEnd();
@@ -215,10 +221,10 @@ namespace NorreMex.Tests
             DateTime.ParseExact(record[3], "yyyy-MM-ddTHH:mm:ss", null);
         }
 
-        // Pvpoj19 is written as PVPOJ16, as it stands; HZUPN20 is filed under CSSZ_NEM_PRI like Nempri.
+        // HZUPN20 is filed under CSSZ_NEM_PRI like Nempri.
         [Theory]
         [InlineData(ETypes.Pvpoj25, "PVPOJ25", GOVTALK_CLASSES.CSSZ_PVPOJ)]
-        [InlineData(ETypes.Pvpoj19, "PVPOJ16", GOVTALK_CLASSES.CSSZ_PVPOJ)]
+        [InlineData(ETypes.Pvpoj19, "PVPOJ19", GOVTALK_CLASSES.CSSZ_PVPOJ)]
         [InlineData(ETypes.DZDPN20V2, "DZDPN20-V2", GOVTALK_CLASSES.CSSZ_DZDPN)]
         [InlineData(ETypes.HZUPN20, "HZUPN20", GOVTALK_CLASSES.CSSZ_NEM_PRI)]
         [InlineData(ETypes.PREZEC, "PREZEC26", GOVTALK_CLASSES.CSSZ_PREZEC)]
@@ -240,6 +246,40 @@ namespace NorreMex.Tests
 
             var error = Assert.Throws<ArgumentException>(() => new LanravoService(true).SendSubmission(envelope.CsszMessage, GOVTALK_CLASSES.CSSZ_PVPOJ));
             Assert.StartsWith("Při odesílání podání došlo k chybě:\r\nGovtalkError: id: 0, number: 1002, error: ", error.Message);
+        }
+
+        // A gateway that answers the Submit with a SOAP fault: the fault reaches the caller.
+        [Fact]
+        public void N1_ASoapFaultOnSubmissionIsThrown()
+        {
+            Configure("n1-fault");
+            string relay;
+            HttpListener listener = Listen(out relay);
+            Task.Run(() => Fault(listener.GetContext()));
+            Configuration.TestingUrl = relay + "LANRAVO/ws/public.svc";
+            try
+            {
+                var error = Assert.ThrowsAny<FaultException>(() => SubmissionSender.Send(Document(), ETypes.Pvpoj25, Signer()));
+                Assert.Equal("Brána je dočasně mimo provoz.", error.Message);
+            }
+            finally { listener.Close(); }
+        }
+
+        private static void Fault(HttpListenerContext context)
+        {
+            const string wcf = "http://www.government-gateway.cz/wcf/submission";
+            XNamespace soap = "http://www.w3.org/2003/05/soap-envelope", wsa = "http://www.w3.org/2005/08/addressing";
+            var fault = new XElement(soap + "Envelope",
+                new XElement(soap + "Header", new XElement(wsa + "Action", new XAttribute(soap + "mustUnderstand", "1"), wcf + "/IBusinessTransactions/SubmitGGErrorExceptionFault")),
+                new XElement(soap + "Body", new XElement(soap + "Fault",
+                    new XElement(soap + "Code", new XElement(soap + "Value", "s:Receiver")),
+                    new XElement(soap + "Reason", new XElement(soap + "Text", new XAttribute(XNamespace.Xml + "lang", "cs"), "Brána je dočasně mimo provoz.")),
+                    new XElement(soap + "Detail", new XElement(XName.Get("GGErrorException", wcf))))));
+            byte[] bytes = Encoding.UTF8.GetBytes(fault.ToString(SaveOptions.DisableFormatting));
+            context.Response.StatusCode = 500;
+            context.Response.ContentType = "application/soap+xml; charset=utf-8";
+            context.Response.OutputStream.Write(bytes, 0, bytes.Length);
+            context.Response.Close();
         }
 
         [Theory]
@@ -294,13 +334,8 @@ namespace NorreMex.Tests
         {
             Configure("n2-sqnr", CallTypes.ELDOTAZ);
             string id = SubmissionSender.Send(Document(), ETypes.Pvpoj25, Signer()).CorrelationId;
-            TcpListener free = TcpListener.Create(0);
-            free.Start();
-            string relay = string.Format("http://localhost:{0}/", ((IPEndPoint)free.LocalEndpoint).Port);
-            free.Stop();
-            var listener = new HttpListener();
-            listener.Prefixes.Add(relay);
-            listener.Start();
+            string relay;
+            HttpListener listener = Listen(out relay);
             Task.Run(() => { Relay(listener.GetContext()); Relay(listener.GetContext()); }); // Poll, Dispose
             Configuration.TestingUrl = relay + "LANRAVO/ws/public.svc";
             try
@@ -311,6 +346,19 @@ namespace NorreMex.Tests
                 Assert.Equal("1", Assert.Single(service.MessageBodyProcessingResultItems).sqnr);
             }
             finally { listener.Close(); }
+        }
+
+        /// <summary>An http listener on a free local port, at the address relay.</summary>
+        private static HttpListener Listen(out string relay)
+        {
+            TcpListener free = TcpListener.Create(0);
+            free.Start();
+            relay = string.Format("http://localhost:{0}/", ((IPEndPoint)free.LocalEndpoint).Port);
+            free.Stop();
+            var listener = new HttpListener();
+            listener.Prefixes.Add(relay);
+            listener.Start();
+            return listener;
         }
 
         private static void Relay(HttpListenerContext context)
@@ -348,6 +396,12 @@ namespace NorreMex.Tests
             using (var pdf = PdfReader.Open(Configuration.OutputPdfFileName, PdfDocumentOpenMode.Import)) return pdf.PageCount;
         }
 
+        /// <summary>The PDF's text (pdftotext), each line trimmed.</summary>
+        private static string Text()
+        {
+            return string.Join("\n", Output("pdftotext", "\"" + Configuration.OutputPdfFileName + "\" -").Split('\n').Select(line => line.Trim()));
+        }
+
         [Fact]
         public void N3_DownloadsTheNoticesOfAPeriodIntoOnePdfPageEach()
         {
@@ -370,18 +424,20 @@ namespace NorreMex.Tests
             Assert.Equal(8, Pages());
         }
 
-        // By period: one page per record. By decision number: one page per record of an OK number, one page
-        // with the error of a CHYBA number. (The empty first page of the document is gone.)
+        // By period: one page per record (the paper care case with its dates, care data and hospitalisation in
+        // their lines); a period without records: the header page with the zero total. By decision number: one page
+        // per record of an OK number, one page with the error of a CHYBA number. (The empty first page is gone.)
         [Theory]
-        [InlineData(null, "období 8", 8)]
-        [InlineData("EB10000006", "EB10000006 OK 2", 2)]
-        [InlineData("EB99999999", "EB99999999 CHYBA", 1)]
-        public void N3_DownloadsBenefitRecordsByPeriodOrDecisionNumberIntoAPdf(string decision, string answer, int pages)
+        [InlineData(2025, null, "období 8", 8, "Rodné číslo: 1803120025\nDatumOd: 19.02.2025\nTrvaniKeDni: 24.02.2025\nDatum do: 28.02.2025\nNarizenaKarantena: A\nHospitalizace\n")]
+        [InlineData(2024, null, "období 0", 1, "Celkem záznamů: 0")]
+        [InlineData(2025, "EB10000006", "EB10000006 OK 2", 2, "Počet záznamů k číslu rozhodnutí EB10000006: 2")]
+        [InlineData(2025, "EB99999999", "EB99999999 CHYBA", 1, "CHYBA:\nRozhodnutí EB99999999 bylo zrušeno lékařem.")]
+        public void N3_DownloadsBenefitRecordsByPeriodOrDecisionNumberIntoAPdf(int year, string decision, string answer, int pages, string printed)
         {
-            Configure("n3-dznp", CallTypes.ENESCHOP);
+            Configure("n3-dznp" + year + decision, CallTypes.ENESCHOP);
             var request = new DznpType { Zamestnavatel = new ZamestnavatelType { VS = Configuration.VS }, SifrovaciCertifikat = CertificateHelper.UserEncyptCert.RawData };
             if (decision == null)
-                request.Item = new DznpTypeVratDzNpZaObdobi { DatumOd = new DateTime(2025, 1, 1), DatumDo = new DateTime(2025, 3, 31) };
+                request.Item = new DznpTypeVratDzNpZaObdobi { DatumOd = new DateTime(year, 1, 1), DatumDo = new DateTime(year, 3, 31) };
             else
                 request.Item = new DznpTypeVratDzNpDleCislaRozhodnuti { CisloRozhodnuti = new[] { decision } };
 
@@ -391,6 +447,7 @@ namespace NorreMex.Tests
             Assert.Equal(answer, data.OdpovedZaObdobi != null ? "období " + data.OdpovedZaObdobi.OdpovedData.CelkovyPocetZaznamu
                 : string.Join(";", data.OdpovedDleCislaRozhodnuti.DzNpDleCislaRozhodnuti.Select(d => (d.CisloRozhodnuti + " " + d.Status.Kod + " " + d.OdpovedData?.CelkovyPocetZaznamu).Trim())));
             Assert.Equal(pages, Pages());
+            Assert.Contains(printed, Text());
         }
 
         /// <summary>Writes a decrypted answer where FormEneschop's steps leave it, and loads it with the parser.</summary>
@@ -470,6 +527,18 @@ namespace NorreMex.Tests
 
             Assert.Equal(marked, string.Join("|", zmena.sDatumNeschopenOd, zmena.sDatumNeschopenDo, zmena.AdresaPobytu, zmena.LekarJmeno,
                 zmena.VychazkyChanged, zmena.UpresneniNeschopnostiChanged));
+        }
+
+        // An answer without the Notifikace element has no notices; a Zmena without UpresneniNeschopnosti is read, its
+        // incapacity details empty.
+        [Fact]
+        public void N3_AnAnswerWithoutNoticesAndAZmenaWithoutIncapacityDetailsAreRead()
+        {
+            Assert.Null(Parser("n3-none", GOVTALK_CLASSES.CSSZ_DZDPN, Dzdpn(new string[0]).Replace("<Notifikace></Notifikace>", "")).ParseDzdpnNotifications());
+
+            ZmenaDpnData zmena = Parser("n3-bare", GOVTALK_CLASSES.CSSZ_DZDPN, Dzdpn(new[] { Notice("ZmenaDpnInfoV2Type", "").Replace("<n:UpresneniNeschopnosti/>", "") }))
+                .ParseDzdpnNotifications().ZmenaDpnDataList.Single();
+            Assert.Equal("|||", string.Join("|", zmena.Uraz, zmena.PracovniUraz, zmena.UrazJinaOsoba, zmena.Alkohol));
         }
 
         // An answer element of no known kind leaves Item empty (XmlSerializer skips it).

@@ -45,14 +45,14 @@ namespace JalsaRa.BL
                 // Otherwise the message and the stack trace are logged.
                 if (ex.InnerException != null)
                 {
-                    errorString = string.Format("{0:dd.MM.yyyy - hh:mm} | Chyba: {1} | Podrobnosti: {2} ",
+                    errorString = string.Format("{0:dd.MM.yyyy - HH:mm} | Chyba: {1} | Podrobnosti: {2} ",
                                                 DateTime.Now,
                                                 ex.Message,
                                                 ex.InnerException.Message);
                 }
                 else
                 {
-                    errorString = string.Format("{0:dd.MM.yyyy - hh:mm} | Chyba: {1}\r\nDetaily:{2} ",
+                    errorString = string.Format("{0:dd.MM.yyyy - HH:mm} | Chyba: {1}\r\nDetaily:{2} ",
                                                 DateTime.Now,
                                                 ex.Message,
                                                 ex.StackTrace);

@@ -48,13 +48,16 @@ namespace NorreMex.Common
                 // One record per call; with append false, each call replaces the file with just
                 // this line.
                 _sw.WriteLine(_line);
-                // Close is skipped when WriteLine throws, so the file handle stays open until _sw
-                // is collected.
-                _sw.Close();
             }
             catch (Exception)
             {
                 throw;
+            }
+            finally
+            {
+                // The file is closed also when WriteLine throws.
+                if (_sw != null)
+                    _sw.Close();
             }
         }
     }

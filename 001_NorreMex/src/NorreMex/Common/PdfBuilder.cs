@@ -739,9 +739,8 @@ namespace NorreMex.Common
         private void AddPripadRpop(PripadRpopNahledType pripadRpop, int idx)
         {
             string message = string.Empty;
-            // In this template the argument order differs from the line order. {15} (care data) is
-            // passed before the dates {12}–{14}, and the hospitalisation text is passed last as a
-            // value that never gets a placeholder, because {16} is the indent.
+            // The dates are {12}–{14}, the care data {15}, the indent {16} and the hospitalisation
+            // text {17}.
             message = string.Format("{0}. {1}\n" +
                             "Číslo rozhodnutí: {2}\n" +
                             "Vystavil\n" +
@@ -757,7 +756,8 @@ namespace NorreMex.Common
                             "DatumOd: {12:dd.MM.yyyy}\n" +
                             "TrvaniKeDni: {13:dd.MM.yyyy}\n" +
                             "Datum do: {14:dd.MM.yyyy}\n" +
-                            "{15}",
+                            "{15}\n" +
+                            "{17}",
                 idx, "Rozhodnutí o potřebě ošetřování/péče – papírem", pripadRpop.CisloRozhodnuti,
                 pripadRpop.LekarVystavil.NazevPzs, pripadRpop.LekarVystavil.JmenoLekare,
                 (pripadRpop.LekarVystavil.AdresaIcpe != null)
@@ -767,12 +767,12 @@ namespace NorreMex.Common
                     : null,
                 pripadRpop.DatumPapirovehoPodani, pripadRpop.DatumStorna, pripadRpop.StavPripadu,
                 pripadRpop.OsetrovanaOsoba.Jmeno, pripadRpop.OsetrovanaOsoba.Prijmeni, pripadRpop.OsetrovanaOsoba.Item,
+                pripadRpop.DatumOd, pripadRpop.TrvaniKeDni, pripadRpop.DatumDo,
                 (pripadRpop.UdajeOsetrovaniPece != null) ? string.Format("{0}: {1}", pripadRpop.UdajeOsetrovaniPece.ItemElementName, pripadRpop.UdajeOsetrovaniPece.Item)
                     : null,
-                pripadRpop.DatumOd, pripadRpop.TrvaniKeDni, pripadRpop.DatumDo,
+                _dznpDataLeftMarginTabs,
                 (pripadRpop.Hospitalizace != null) ? string.Format("Hospitalizace\n\t\t\t{0}", ParseHospitalizace(pripadRpop.Hospitalizace))
-                    : null,
-                _dznpDataLeftMarginTabs
+                    : null
             );
             // The block is drawn on the current page, which PrintDznpHeader must have appended.
             PlaceDznpDataToPage(message);
@@ -1051,7 +1051,7 @@ namespace NorreMex.Common
                 }
             }
             // This branch prints a header first and then appends a header after every record. That
-            // always leaves one empty page at the end, which is removed below.
+            // leaves one empty page at the end when there are records, which is removed below.
             if (data.OdpovedZaObdobi != null)
             { // vetev pro Odpoved ZA OBDOBI
                 PrintDznpHeader(data.OdpovedZaObdobi.ObdobiZmen, data.VS);
@@ -1156,8 +1156,9 @@ namespace NorreMex.Common
                 // last page not need
                 int pageRemain = _pdfDoc.GetPageCount();
                 // This removes the header page appended after the last record. When there were no
-                // records, it removes the only header page.
-                _pdfDoc.DeletePage(pageRemain - 1);
+                // records, the only header page, with the zero total, stays.
+                if (i > 0)
+                    _pdfDoc.DeletePage(pageRemain - 1);
             }
             // Delete first empty page from template
             _pdfDoc.DeletePage(0);

@@ -141,10 +141,10 @@ namespace NorreMex.Eneschopenka
             // only here, so it stays null until this method runs.
             IntervalNotifikaci = String.Format("{0:dd.MM.yyyy} - {1:dd.MM.yyyy}", _odpovedDzdpn.IntervalNotifikaci.DatumOd, _odpovedDzdpn.IntervalNotifikaci.DatumDo);
 
-            // An empty notification array returns null rather than empty data, and the counters
-            // stay zero. IntervalNotifikaci is already set above, so the caller can still show the
-            // period.
-            if (_odpovedDzdpn.Notifikace.Length == 0)
+            // A missing or empty notification array returns null rather than empty data, and the
+            // counters stay zero. IntervalNotifikaci is already set above, so the caller can still
+            // show the period.
+            if (_odpovedDzdpn.Notifikace == null || _odpovedDzdpn.Notifikace.Length == 0)
                 return null;
 
             if (_odpovedDzdpn.Notifikace.Length != 0)
@@ -164,10 +164,7 @@ namespace NorreMex.Eneschopenka
             // cancel-changes response fills neither, and any other type throws ArgumentException.
             if (_odpovedDznp.Item is DznpOdpovedTypeVratDzNpDleCislaRozhodnutiOdpoved)
             {
-                foreach (DznpOdpovedTypeVratDzNpDleCislaRozhodnutiOdpovedDzNpDleCislaRozhodnuti navratovaHodnota in (_odpovedDznp.Item as DznpOdpovedTypeVratDzNpDleCislaRozhodnutiOdpoved).DzNpDleCislaRozhodnuti)
-                {
-                    _dznpOdpovedData.OdpovedDleCislaRozhodnuti = (DznpOdpovedTypeVratDzNpDleCislaRozhodnutiOdpoved)_odpovedDznp.Item;
-                }
+                _dznpOdpovedData.OdpovedDleCislaRozhodnuti = (DznpOdpovedTypeVratDzNpDleCislaRozhodnutiOdpoved)_odpovedDznp.Item;
             }
             else if (_odpovedDznp.Item is DznpOdpovedTypeVratDzNpZaObdobiOdpoved)
             {
@@ -300,11 +297,14 @@ namespace NorreMex.Eneschopenka
                 vznikDpnData.CisloRozhodnuti = vznikDpn.CisloRozhodnuti;
                 vznikDpnData.DatumVzniku = vznikDpn.DatumNeschopenOd;
 
-                if (vznikDpn.UpresneniNeschopnosti.KodDruhuNemociSpecified)
+                if (vznikDpn.UpresneniNeschopnosti == null || vznikDpn.UpresneniNeschopnosti.KodDruhuNemociSpecified)
                     vznikDpnData.Uraz = vznikDpn.UpresneniNeschopnosti != null ? (vznikDpn.UpresneniNeschopnosti.KodDruhuNemoci == KodDruhuNemociType.URZ ? "Ano" : "Ne") : String.Empty;
-                vznikDpnData.PracovniUraz = vznikDpn.UpresneniNeschopnosti.PracovniUraz.ToString();
-                vznikDpnData.UrazJinaOsoba = vznikDpn.UpresneniNeschopnosti.UrazJinaOsoba.ToString();
-                vznikDpnData.Alkohol = vznikDpn.UpresneniNeschopnosti.AlkoholOmamneLatky.ToString();
+                if (vznikDpn.UpresneniNeschopnosti != null)
+                {
+                    vznikDpnData.PracovniUraz = vznikDpn.UpresneniNeschopnosti.PracovniUraz.ToString();
+                    vznikDpnData.UrazJinaOsoba = vznikDpn.UpresneniNeschopnosti.UrazJinaOsoba.ToString();
+                    vznikDpnData.Alkohol = vznikDpn.UpresneniNeschopnosti.AlkoholOmamneLatky.ToString();
+                }
 
                 vznikDpnData.AdresaPobytu = String.Empty;
                 if (vznikDpn.AdresaMistaPobytu != null && vznikDpn.AdresaMistaPobytu.Length > 0)
@@ -336,10 +336,11 @@ namespace NorreMex.Eneschopenka
                         // omitted. Each entry adds an "od ..." line, followed by one "from - to"
                         // line per time interval.
                         vznikDpnData.VychazkyInterval += String.Format("od {0} {1}\r\n", vznikDpnData.PovoleneVychazkyOd.ToString("dd.MM.yyyy"), vznikDpnData.PovoleneVychazkyDo > DateTime.MinValue ?  "do " + vznikDpnData.PovoleneVychazkyDo.ToString("dd.MM.yyyy") : String.Empty);
-                        foreach (IntervalVychazekType intervalVychazekType in vychazkyType.IntervalVychazek)
-                        {
-                            vznikDpnData.VychazkyInterval += String.Format("{0} - {1}\r\n", intervalVychazekType.CasOd.ToString(), intervalVychazekType.CasDo.ToString());
-                        }
+                        if (vychazkyType.IntervalVychazek != null)
+                            foreach (IntervalVychazekType intervalVychazekType in vychazkyType.IntervalVychazek)
+                            {
+                                vznikDpnData.VychazkyInterval += String.Format("{0} - {1}\r\n", intervalVychazekType.CasOd.ToString(), intervalVychazekType.CasDo.ToString());
+                            }
                     }
                 }
                 vznikDpnData.NazevPZS = vznikDpn.LekarVystavil.NazevPzs;
@@ -488,7 +489,7 @@ namespace NorreMex.Eneschopenka
                 zmenaDpnData.sDatumNeschopenOd = zmenaDpn.DatumNeschopenOd.ToString("dd.MM.yyyy");
                 zmenaDpnData.sDatumNeschopenDo = zmenaDpn.DatumNeschopenDo > DateTime.MinValue ? zmenaDpn.DatumNeschopenDo.ToString("dd.MM.yyyy") : string.Empty;
 
-                if (zmenaDpn.UpresneniNeschopnosti.KodDruhuNemociSpecified)
+                if (zmenaDpn.UpresneniNeschopnosti == null || zmenaDpn.UpresneniNeschopnosti.KodDruhuNemociSpecified)
                     zmenaDpnData.Uraz = zmenaDpn.UpresneniNeschopnosti != null ? (zmenaDpn.UpresneniNeschopnosti.KodDruhuNemoci == KodDruhuNemociType.URZ ? "Ano" : "Ne") : String.Empty;
                 zmenaDpnData.PracovniUraz = string.Empty;
                 zmenaDpnData.UrazJinaOsoba = string.Empty;

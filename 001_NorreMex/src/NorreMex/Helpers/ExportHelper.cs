@@ -13,31 +13,30 @@ namespace NorreMex.Helpers
         /// </summary>
         public static void ExportToXml(string name, PollResponseData data)
         {
-            StreamWriter sw = new StreamWriter(name);
-
-            if (data.BodyBase64XML != null)
+            using (StreamWriter sw = new StreamWriter(name))
             {
-                byte[] bytes = Convert.FromBase64String(data.BodyBase64XML);
-                string msg = Encoding.UTF8.GetString(bytes);
-                sw.WriteLine(msg);
+                if (data.BodyBase64XML != null)
+                {
+                    byte[] bytes = Convert.FromBase64String(data.BodyBase64XML);
+                    string msg = Encoding.UTF8.GetString(bytes);
+                    sw.WriteLine(msg);
+                }
             }
-
-            sw.Close();
         }
 
         /// <summary>
-        /// Unlike ExportToXml, a null body throws here and the open writer is never closed; despite
-        /// the name no decryption happens.
+        /// Unlike ExportToXml, a null body throws here, after the file was created; the writer is
+        /// closed either way. Despite the name no decryption happens.
         /// </summary>
         public static void ExportAndDecryptToXML(string name, PollResponseData data)
         {
-            StreamWriter sw = new StreamWriter(name);
+            using (StreamWriter sw = new StreamWriter(name))
+            {
+                byte[] messageAsBytes = Convert.FromBase64String(data.BodyBase64XML);
 
-            byte[] messageAsBytes = Convert.FromBase64String(data.BodyBase64XML);
-
-            string msg = Encoding.UTF8.GetString(messageAsBytes);
-            sw.WriteLine(msg);
-            sw.Close();
+                string msg = Encoding.UTF8.GetString(messageAsBytes);
+                sw.WriteLine(msg);
+            }
         }
 
         public static void ExportDecryptedToXml(string filename, string content)

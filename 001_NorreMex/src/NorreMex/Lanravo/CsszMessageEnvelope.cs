@@ -122,7 +122,7 @@ namespace NorreMex.Lanravo
                 case ETypes.Pvpoj16:
                     return "PVPOJ16";                   
                 case ETypes.Pvpoj19:
-                    return "PVPOJ16";                    
+                    return "PVPOJ19";                    
                 case ETypes.Pvpoj20:
                     return "PVPOJ20";                    
                 case ETypes.Pvpoj21:

@@ -139,6 +139,8 @@ namespace NorreMex.Lanravo
             {
                 var fault = ex.CreateMessageFault();
                 var detail = fault.GetDetail<GGErrorException>();
+
+                throw;
             }
             catch (XmlException ex)
             {
