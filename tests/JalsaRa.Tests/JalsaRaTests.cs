@@ -37,9 +37,9 @@ namespace JalsaRa.Tests
         [InlineData("26590344", Name + "|Žitná 123/4|Praha|12000|26590344|CZ26590344|112|A")]
         [InlineData("04718232", "Truhlářství Šťastný|Molitorov 57|Kouřim|28161|04718232|CZ7203151234|101|A")]
         [InlineData("22739157", "Spolek přátel Žďáru, z. s.|Náměstí Republiky 1|Žďár nad Sázavou|59101|22739157||706|N")]
-        public void J1_WritesTheEightLinesOfTheAresExtract(string regNo, string lines)
+        public void WritesTheEightLinesOfTheAresExtract(string regNo, string lines)
         {
-            string file = OutFile("j1-" + regNo);
+            string file = OutFile("lookup-" + regNo);
 
             Assert.Equal(0, Run(regNo, file, "1250"));
             Assert.Equal(lines.Split('|'), File.ReadAllLines(file, Encoding.GetEncoding(1250)));

@@ -85,9 +85,9 @@ namespace NorreMex.Tests
         }
 
         [Fact]
-        public void N0_WithoutVelveRaShowsItsMessageAndWritesNothing()
+        public void WithoutVelveRaShowsItsMessageAndWritesNothing()
         {
-            string folder = NewFolder("n0-none");
+            string folder = NewFolder("start-none");
 
             Assert.Equal("NorreMex", Run(Path.Combine(Bin, "NorreMex.exe"), folder));
             Assert.Empty(Directory.GetFileSystemEntries(folder));
@@ -98,9 +98,9 @@ namespace NorreMex.Tests
         [InlineData("XYZ", null, null, "Hodnota XYZ není povolena.")]
         [InlineData("ELDOTAZ", "Rebex.Http.dll", null, "Nebyla nalezena požadovaná knihovna Rebex.Http.dll.")]
         [InlineData("ELDOTAZ", "Rebex.Networking.dll", "System.Buffers.dll", "jsou nutné následující knihovny:\r\nRebex.Networking.dll (6.0.8000.0)\r\n")]
-        public void N0_AFailedStartShowsTheErrorAndLogsIt(string callType, string rebexLibrary, string replacement, string logged)
+        public void AFailedStartShowsTheErrorAndLogsIt(string callType, string rebexLibrary, string replacement, string logged)
         {
-            string folder = NewFolder("n0-" + callType + rebexLibrary);
+            string folder = NewFolder("start-" + callType + rebexLibrary);
             foreach (string file in Directory.GetFiles(Bin))
                 File.Copy(file, Path.Combine(folder, Path.GetFileName(file)));
             if (rebexLibrary != null)
@@ -193,9 +193,9 @@ namespace NorreMex.Tests
         }
 
         [Fact]
-        public void N1_SignsEncryptsSavesSubmitsAndRecordsTheFiling()
+        public void SignsEncryptsSavesSubmitsAndRecordsTheFiling()
         {
-            Configure("n1");
+            Configure("submit");
             byte[] document = Document();
             X509Certificate2 signer = Signer();
 
@@ -235,9 +235,9 @@ namespace NorreMex.Tests
         }
 
         [Fact]
-        public void N1_ASignatureThatDoesNotMatchTheBodyGetsTheGovTalkError()
+        public void ASignatureThatDoesNotMatchTheBodyGetsTheGovTalkError()
         {
-            Configure("n1-bad");
+            Configure("submit-bad");
             byte[] document = Document(), other = Encoding.UTF8.GetBytes("<pvpoj />");
             X509Certificate2 signer = Signer();
             X509Certificate2[] cssz = { SubmissionSender.GetCsszCertificate() };
@@ -250,9 +250,9 @@ namespace NorreMex.Tests
 
         // A gateway that answers the Submit with a SOAP fault: the fault reaches the caller.
         [Fact]
-        public void N1_ASoapFaultOnSubmissionIsThrown()
+        public void ASoapFaultOnSubmissionIsThrown()
         {
-            Configure("n1-fault");
+            Configure("submit-fault");
             string relay;
             HttpListener listener = Listen(out relay);
             Task.Run(() => Fault(listener.GetContext()));
@@ -300,9 +300,9 @@ namespace NorreMex.Tests
         }
 
         [Fact]
-        public void N2_PollGetsTheProcessingResultAndSavesTheWholeAnswer()
+        public void PollGetsTheProcessingResultAndSavesTheWholeAnswer()
         {
-            Configure("n2", CallTypes.ELDOTAZ);
+            Configure("poll", CallTypes.ELDOTAZ);
             string id = SubmissionSender.Send(Document(), ETypes.Pvpoj25, Signer()).CorrelationId;
 
             LanravoService service = FormPoll.Poll(id);
@@ -317,9 +317,9 @@ namespace NorreMex.Tests
         }
 
         [Fact]
-        public void N2_AnUnknownIdGetsTheGovTalkErrorText()
+        public void AnUnknownIdGetsTheGovTalkErrorText()
         {
-            Configure("n2-unknown", CallTypes.ELDOTAZ);
+            Configure("poll-unknown", CallTypes.ELDOTAZ);
 
             LanravoService service = FormPoll.Poll("NEZNAME-ID");
 
@@ -330,9 +330,9 @@ namespace NorreMex.Tests
         // PollForResponse drops the items without sqnr. The stand-in numbers all its items, so its own Poll
         // answer is passed on through a local http listener that adds one item without sqnr.
         [Fact]
-        public void N2_ItemsWithoutSqnrAreDropped()
+        public void ItemsWithoutSqnrAreDropped()
         {
-            Configure("n2-sqnr", CallTypes.ELDOTAZ);
+            Configure("poll-sqnr", CallTypes.ELDOTAZ);
             string id = SubmissionSender.Send(Document(), ETypes.Pvpoj25, Signer()).CorrelationId;
             string relay;
             HttpListener listener = Listen(out relay);
@@ -403,9 +403,9 @@ namespace NorreMex.Tests
         }
 
         [Fact]
-        public void N3_DownloadsTheNoticesOfAPeriodIntoOnePdfPageEach()
+        public void DownloadsTheNoticesOfAPeriodIntoOnePdfPageEach()
         {
-            Configure("n3", CallTypes.ENESCHOP);
+            Configure("eneschop", CallTypes.ENESCHOP);
             var request = new DzdpnType
             {
                 VENDOR = new DzdpnTypeVENDOR { productName = Configuration.AppName, productVersion = Configuration.AppVersion },
@@ -432,9 +432,9 @@ namespace NorreMex.Tests
         [InlineData(2024, null, "období 0", 1, "Celkem záznamů: 0")]
         [InlineData(2025, "EB10000006", "EB10000006 OK 2", 2, "Počet záznamů k číslu rozhodnutí EB10000006: 2")]
         [InlineData(2025, "EB99999999", "EB99999999 CHYBA", 1, "CHYBA:\nRozhodnutí EB99999999 bylo zrušeno lékařem.")]
-        public void N3_DownloadsBenefitRecordsByPeriodOrDecisionNumberIntoAPdf(int year, string decision, string answer, int pages, string printed)
+        public void DownloadsBenefitRecordsByPeriodOrDecisionNumberIntoAPdf(int year, string decision, string answer, int pages, string printed)
         {
-            Configure("n3-dznp" + year + decision, CallTypes.ENESCHOP);
+            Configure("eneschop-dznp" + year + decision, CallTypes.ENESCHOP);
             var request = new DznpType { Zamestnavatel = new ZamestnavatelType { VS = Configuration.VS }, SifrovaciCertifikat = CertificateHelper.UserEncyptCert.RawData };
             if (decision == null)
                 request.Item = new DznpTypeVratDzNpZaObdobi { DatumOd = new DateTime(year, 1, 1), DatumDo = new DateTime(year, 3, 31) };
@@ -475,10 +475,10 @@ namespace NorreMex.Tests
 
         // One Vznik, two Trvani, three Ukonceni, four Zmena, five Storno, and six Oznam, which are none of these.
         [Fact]
-        public void N3_EachKindOfNoticeIsCountedInItsOwnListAndAnOznamIsSkipped()
+        public void EachKindOfNoticeIsCountedInItsOwnListAndAnOznamIsSkipped()
         {
             string[] kinds = { "VznikDpnInfoV2Type", "TrvaniDpnInfoV2Type", "UkonceniDpnInfoV2Type", "ZmenaDpnInfoV2Type", "StornoDpnInfoV2Type", "VznikDpnOznamV2Type" };
-            EneschopenkaZenroviaParser parser = Parser("n3-kinds", GOVTALK_CLASSES.CSSZ_DZDPN, Dzdpn(kinds.SelectMany((kind, i) => Enumerable.Repeat(Notice(kind, ""), i + 1))));
+            EneschopenkaZenroviaParser parser = Parser("eneschop-kinds", GOVTALK_CLASSES.CSSZ_DZDPN, Dzdpn(kinds.SelectMany((kind, i) => Enumerable.Repeat(Notice(kind, ""), i + 1))));
 
             NeschopenkaData data = parser.ParseDzdpnNotifications();
 
@@ -493,7 +493,7 @@ namespace NorreMex.Tests
         [Theory]
         [InlineData("5", "2025-02-02", "od 12.01.2025 do 02.02.2025\r\nKrátká 1520/5, Brno, 60200,CZ\r\n", "od 13.01.2025 do 02.02.2025\r\n09:00 - 11:00\r\n", "Krátká 1520/5, 60200 Brno (CZ)")]
         [InlineData(null, null, "od 12.01.2025 \r\nKrátká 1520, Brno, 60200,CZ\r\n", "od 13.01.2025 \r\n09:00 - 11:00\r\n", "Krátká 1520, 60200 Brno (CZ)")]
-        public void N3_AddressesOutingsAndIcpeWithAndWithoutOrientationNumberAndEnd(string orientation, string end, string address, string outings, string icpe)
+        public void AddressesOutingsAndIcpeWithAndWithoutOrientationNumberAndEnd(string orientation, string end, string address, string outings, string icpe)
         {
             string place = "<x:Ulice>Krátká</x:Ulice><x:CisloPopisne>1520</x:CisloPopisne>" + (orientation == null ? "" : "<x:CisloOrientacni>" + orientation + "</x:CisloOrientacni>")
                 + "<x:NazevObce>Brno</x:NazevObce><x:PostovniSmerovaciCislo>60200</x:PostovniSmerovaciCislo><x:KodStatu>CZ</x:KodStatu>";
@@ -502,7 +502,7 @@ namespace NorreMex.Tests
                 + (end == null ? "" : "<i:DatumVychazkyDo>" + end + "</i:DatumVychazkyDo>") + "<i:IntervalVychazek><i:CasOd>09:00</i:CasOd><i:CasDo>11:00</i:CasDo></i:IntervalVychazek></n:Vychazky>";
             string[] kinds = { "VznikDpnInfoV2Type", "TrvaniDpnInfoV2Type", "UkonceniDpnInfoV2Type", "ZmenaDpnInfoV2Type" };
 
-            NeschopenkaData data = Parser("n3-formats", GOVTALK_CLASSES.CSSZ_DZDPN,
+            NeschopenkaData data = Parser("eneschop-formats", GOVTALK_CLASSES.CSSZ_DZDPN,
                 Dzdpn(kinds.Select(kind => Notice(kind, parts, "<i:AdresaIcpe>" + place.Replace("x:", "i:") + "</i:AdresaIcpe>")))).ParseDzdpnNotifications();
 
             Assert.Equal(new[] { address, address, outings, outings }, new[] { data.VznikDpnDataList[0].AdresaPobytu, data.ZmenaDpnDataList[0].AdresaPobytu,
@@ -518,12 +518,12 @@ namespace NorreMex.Tests
         [InlineData(null, "datumNeschopenDo", "02.03.2025| *||MUDr. Hana Jelínková|False|False")]
         [InlineData("2025-03-20", "datumNeschopenOd datumNeschopenDo adresaMistaPobytu lekar vychazky upresneniNeschopnosti",
             "02.03.2025 *|20.03.2025 *| *|MUDr. Hana Jelínková *|True|True")]
-        public void N3_TheChangedFieldsOfAZmenaAreMarked(string end, string changed, string marked)
+        public void TheChangedFieldsOfAZmenaAreMarked(string end, string changed, string marked)
         {
             string parts = "<n:DatumNeschopenOd>2025-03-02</n:DatumNeschopenOd>" + (end == null ? "" : "<n:DatumNeschopenDo>" + end + "</n:DatumNeschopenDo>")
                 + string.Concat(changed.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries).Select(a => "<n:ZmenaAtributu>" + a + "</n:ZmenaAtributu>"));
 
-            ZmenaDpnData zmena = Parser("n3-zmena", GOVTALK_CLASSES.CSSZ_DZDPN, Dzdpn(new[] { Notice("ZmenaDpnInfoV2Type", parts) })).ParseDzdpnNotifications().ZmenaDpnDataList.Single();
+            ZmenaDpnData zmena = Parser("eneschop-zmena", GOVTALK_CLASSES.CSSZ_DZDPN, Dzdpn(new[] { Notice("ZmenaDpnInfoV2Type", parts) })).ParseDzdpnNotifications().ZmenaDpnDataList.Single();
 
             Assert.Equal(marked, string.Join("|", zmena.sDatumNeschopenOd, zmena.sDatumNeschopenDo, zmena.AdresaPobytu, zmena.LekarJmeno,
                 zmena.VychazkyChanged, zmena.UpresneniNeschopnostiChanged));
@@ -532,29 +532,29 @@ namespace NorreMex.Tests
         // An answer without the Notifikace element has no notices; a Zmena without UpresneniNeschopnosti is read, its
         // incapacity details empty.
         [Fact]
-        public void N3_AnAnswerWithoutNoticesAndAZmenaWithoutIncapacityDetailsAreRead()
+        public void AnAnswerWithoutNoticesAndAZmenaWithoutIncapacityDetailsAreRead()
         {
-            Assert.Null(Parser("n3-none", GOVTALK_CLASSES.CSSZ_DZDPN, Dzdpn(new string[0]).Replace("<Notifikace></Notifikace>", "")).ParseDzdpnNotifications());
+            Assert.Null(Parser("eneschop-none", GOVTALK_CLASSES.CSSZ_DZDPN, Dzdpn(new string[0]).Replace("<Notifikace></Notifikace>", "")).ParseDzdpnNotifications());
 
-            ZmenaDpnData zmena = Parser("n3-bare", GOVTALK_CLASSES.CSSZ_DZDPN, Dzdpn(new[] { Notice("ZmenaDpnInfoV2Type", "").Replace("<n:UpresneniNeschopnosti/>", "") }))
+            ZmenaDpnData zmena = Parser("eneschop-bare", GOVTALK_CLASSES.CSSZ_DZDPN, Dzdpn(new[] { Notice("ZmenaDpnInfoV2Type", "").Replace("<n:UpresneniNeschopnosti/>", "") }))
                 .ParseDzdpnNotifications().ZmenaDpnDataList.Single();
             Assert.Equal("|||", string.Join("|", zmena.Uraz, zmena.PracovniUraz, zmena.UrazJinaOsoba, zmena.Alkohol));
         }
 
         // An answer element of no known kind leaves Item empty (XmlSerializer skips it).
         [Fact]
-        public void N3_ADznpAnswerOfAnUnknownKindIsRefused()
+        public void ADznpAnswerOfAnUnknownKindIsRefused()
         {
-            EneschopenkaZenroviaParser parser = Parser("n3-unknown", GOVTALK_CLASSES.CSSZ_DZNP, "<DZNPOdpoved xmlns='http://schemas.cssz.cz/nem/DZNP/2025' verze='2025.1'>"
+            EneschopenkaZenroviaParser parser = Parser("eneschop-unknown", GOVTALK_CLASSES.CSSZ_DZNP, "<DZNPOdpoved xmlns='http://schemas.cssz.cz/nem/DZNP/2025' verze='2025.1'>"
                 + "<Zamestnavatel><VS xmlns='urn:cz:isvs:cssz:schemas:IkrMessageTypes:v1'>1234567890</VS></Zamestnavatel><VratDzNpNeznamouOdpoved /></DZNPOdpoved>");
 
             Assert.Equal("DZNP - neznámý typ odpovědi.", Assert.Throws<ArgumentException>(() => parser.ParseDznpNotifications()).Message);
         }
 
         [Fact]
-        public void N3_AnAnswerOfAnotherClassIsSavedRawAndRefused()
+        public void AnAnswerOfAnotherClassIsSavedRawAndRefused()
         {
-            Configure("n3-pvpoj", CallTypes.ENESCHOP);
+            Configure("eneschop-pvpoj", CallTypes.ENESCHOP);
             var service = new LanravoService(true);
             service.PollForResponse(SubmissionSender.Send(Document(), ETypes.Pvpoj25, Signer()).CorrelationId, Configuration.VS);
 
@@ -588,9 +588,9 @@ namespace NorreMex.Tests
         [InlineData("JMHZ-2025-000214", null, "JMHZ-2025-000214|2/2025|ZPRACOVANO_S_CHYBOU|souhrn zpracovani S014|pvpoj zpracovani E102|form prijem F007|nezarazeno zpracovani N001")]
         [InlineData("3", "2025", "JMHZ-2025-000298|3/2025|PRIJATO")]
         [InlineData("JMHZ-2025-999999", null, "JMHZ-2025-999999|/||NENALEZENO Hlášení JMHZ-2025-999999 pro VS 1234567890 nebylo nalezeno.")]
-        public void N4_AsksForTheStateOfAMonthlyReportAndPrintsIt(string idOrMonth, string year, string state)
+        public void AsksForTheStateOfAMonthlyReportAndPrintsIt(string idOrMonth, string year, string state)
         {
-            Configure("n4", CallTypes.DOTAZ_JMHZ);
+            Configure("jmhz", CallTypes.DOTAZ_JMHZ);
 
             DzmhOdpovedType answer = SubmissionSender.PollForAnswer(AskDzmh(idOrMonth, year)).DzmhOdpoved;
             new PdfBuilder(GOVTALK_CLASSES.CSSZ_DZMH).BuildPdf(answer);
@@ -604,9 +604,9 @@ namespace NorreMex.Tests
 
         // The DZMH answer is decrypted, then decompressed and read only for DOTAZ_JMHZ (the test above reads it).
         [Fact]
-        public void N4_PolledForAnotherCallTypeTheDzmhAnswerIsNotRead()
+        public void PolledForAnotherCallTypeTheDzmhAnswerIsNotRead()
         {
-            Configure("n4-eldotaz", CallTypes.DOTAZ_JMHZ);
+            Configure("jmhz-eldotaz", CallTypes.DOTAZ_JMHZ);
             string id = AskDzmh("JMHZ-2025-000101", null);
             Configuration.CallType = CallTypes.ELDOTAZ;
 
