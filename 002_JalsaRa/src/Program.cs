@@ -18,7 +18,7 @@ namespace JalsaRa
                 validator.OutputFileValidator(args[2]);
                 validator.EncodingValidator(args[3]);
 
-                if (!validator.IsControlVarcharValid || !validator.IsRegNoValid || !validator.IsOutputFileValid || !validator.IsEncodeValid)
+                if (!validator.IsControlCharValid || !validator.IsRegNoValid || !validator.IsOutputFileValid || !validator.IsEncodeValid)
                 {
                     return 1;
                 }

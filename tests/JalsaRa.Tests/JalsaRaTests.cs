@@ -80,7 +80,7 @@ namespace JalsaRa.Tests
             validator.OutputFileValidator(new string('o', fileNameLength));
             validator.EncodingValidator(codePage);
 
-            Assert.Equal(valid, validator.IsControlVarcharValid && validator.IsRegNoValid
+            Assert.Equal(valid, validator.IsControlCharValid && validator.IsRegNoValid
                                 && validator.IsOutputFileValid && validator.IsEncodeValid);
         }
 

@@ -56,7 +56,7 @@ namespace JalsaRa.BL
         {
             try
             {
-                bool isWindowXp = OsHelper.IsWindowsXP();
+                bool isWindowsXp = OsHelper.IsWindowsXP();
 
                 Ares_dotazy request = new Ares_dotazy();
                 request.vystup_format = vystup_format.XML;
@@ -90,7 +90,7 @@ namespace JalsaRa.BL
                 // Windows XP gets the plain http endpoint. Every other system uses https, which
                 // needs Transport security on BasicHttpBinding, because in the default mode the
                 // binding accepts only the http scheme.
-                if (isWindowXp)
+                if (isWindowsXp)
                 {
                     url = "http://wwwinfo.mfcr.cz/cgi-bin/ares/xar.cgi";
                 }

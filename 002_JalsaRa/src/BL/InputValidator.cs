@@ -12,7 +12,7 @@ namespace JalsaRa.BL
         private bool m_isOutputFileValid;
         private bool m_isEncodeValid;
         
-        public bool IsControlVarcharValid
+        public bool IsControlCharValid
         {
             get { return m_isControlCharValid; }
         }
