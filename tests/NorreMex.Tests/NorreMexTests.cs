@@ -153,7 +153,7 @@ namespace NorreMex.Tests
         {
             string folder = NewFolder(name);
             Configuration.CallType = callType;
-            Configuration.UserEncryptCerthPath = Path.Combine(Bin, "../../../../../../stubs/certs/user-enc.pfx");
+            Configuration.UserEncryptCertPath = Path.Combine(Bin, "../../../../../../stubs/certs/user-enc.pfx");
             Configuration.UserEncryptCertPass = "heslo";
             Configuration.DecryptedXmlFilename = Path.Combine(folder, "odpoved-desifrovana.xml");
             Configuration.OutputPdfFileName = Path.Combine(folder, "vystup.pdf");
@@ -166,7 +166,7 @@ namespace NorreMex.Tests
             Configuration.IsTestEnvironment = true;
             Configuration.TestingUrl = Gateway + "ws/public.svc";
             Configuration.CsszEncryptCertPath = Path.Combine(folder, "cssz.cer");
-            Configuration.CsszEnryptCertUrl = Gateway + "cssz.cer";
+            Configuration.CsszEncryptCertUrl = Gateway + "cssz.cer";
             Configuration.GovtalkMessageFilename = Path.Combine(folder, "podani-obalka.xml");
             Configuration.CompleteResponseMessageFilename = Path.Combine(folder, "odpoved.xml");
             Configuration.OutputMessageFilename = Path.Combine(folder, "vysledek.uuu");
@@ -293,7 +293,7 @@ namespace NorreMex.Tests
             new LanravoUuu
             {
                 DocumentType = "Pvpoj25", Vs = "123", LanravoID = "ID-1", ReceivedToXmlString = "2026-12-14T08:30:00", ResponseType = "CHYBA",
-                Error = "Chyba", Subject = "Předmět", Period = "11/2026", Sender = "Účetní", Delimiter = ';', SemiColonDelimited = quoted, SemiSolonChar = '"'
+                Error = "Chyba", Subject = "Předmět", Period = "11/2026", Sender = "Účetní", Delimiter = ';', QuoteFields = quoted, QuoteChar = '"'
             }.ExportToCsv(file, false, Encoding.GetEncoding(1250));
 
             Assert.Equal(new[] { line }, File.ReadAllLines(file, Encoding.GetEncoding(1250)));
@@ -412,7 +412,7 @@ namespace NorreMex.Tests
                 SENDER = new DzdpnTypeSENDER(),
                 Zamestnavatel = new ZamestnavatelType { VS = Configuration.VS },
                 IntervalNotifikaci = new IntervalNotifikaciType { DatumOd = new DateTime(2025, 1, 1), DatumDo = new DateTime(2025, 3, 31) },
-                SifrovaciCertifikat = CertificateHelper.UserEncyptCert.RawData
+                SifrovaciCertifikat = CertificateHelper.UserEncryptCert.RawData
             };
 
             EneschopenkaZenroviaParser parser = SendAndParse(request, ETypes.DZDPN20V2);
@@ -435,7 +435,7 @@ namespace NorreMex.Tests
         public void DownloadsBenefitRecordsByPeriodOrDecisionNumberIntoAPdf(int year, string decision, string answer, int pages, string printed)
         {
             Configure("eneschop-dznp" + year + decision, CallTypes.ENESCHOP);
-            var request = new DznpType { Zamestnavatel = new ZamestnavatelType { VS = Configuration.VS }, SifrovaciCertifikat = CertificateHelper.UserEncyptCert.RawData };
+            var request = new DznpType { Zamestnavatel = new ZamestnavatelType { VS = Configuration.VS }, SifrovaciCertifikat = CertificateHelper.UserEncryptCert.RawData };
             if (decision == null)
                 request.Item = new DznpTypeVratDzNpZaObdobi { DatumOd = new DateTime(year, 1, 1), DatumDo = new DateTime(year, 3, 31) };
             else
@@ -579,7 +579,7 @@ namespace NorreMex.Tests
                 request.Items = new object[] { idOrMonth, year };
                 request.ItemsElementName = new[] { ItemsChoiceType.mesic, ItemsChoiceType.rok };
             }
-            request.sifrovaciCertifikat = Convert.ToBase64String(CertificateHelper.UserEncyptCert.RawData);
+            request.sifrovaciCertifikat = Convert.ToBase64String(CertificateHelper.UserEncryptCert.RawData);
             return SubmissionSender.Send(Encoding.UTF8.GetBytes(XmlHelper.SerializeToString(request)), ETypes.DZMH25, Signer()).CorrelationId;
         }
 

@@ -18,8 +18,8 @@ namespace NorreMex.Common
         public string Sender { get; set; }
         public string Period { get; set; }
         public char Delimiter { get; set; }
-        public bool SemiColonDelimited { get; set; }
-        public char SemiSolonChar { get; set; }
+        public bool QuoteFields { get; set; }
+        public char QuoteChar { get; set; }
         #endregion
 
         #region Variables
@@ -31,7 +31,7 @@ namespace NorreMex.Common
             {
                 _sw = new StreamWriter(filename, append: append, encoding: encoding);
                 var _line = string.Empty;
-                if (!this.SemiColonDelimited)
+                if (!this.QuoteFields)
                 {
                     // Fields are joined by Delimiter in a fixed order, so Period comes before
                     // Sender: "DocumentType;Vs;...;Period;Sender".
@@ -40,10 +40,10 @@ namespace NorreMex.Common
                 }
                 else
                 {
-                    // Each field is wrapped in SemiSolonChar before joining, e.g. "a" and "b" with
+                    // Each field is wrapped in QuoteChar before joining, e.g. "a" and "b" with
                     // '"' and ';' give "a";"b"; a quote char inside a value is not doubled.
                     _line = (string.Format(@"{10}{0}{10}{9}{10}{1}{10}{9}{10}{2}{10}{9}{10}{3}{10}{9}{10}{4}{10}{9}{10}{5}{10}{9}{10}{6}{10}{9}{10}{7}{10}{9}{10}{8}{10}",
-                        this.DocumentType, this.Vs, this.LanravoID, this.ReceivedToXmlString, this.ResponseType, this.Error, this.Subject, this.Period, this.Sender, this.Delimiter, this.SemiSolonChar));
+                        this.DocumentType, this.Vs, this.LanravoID, this.ReceivedToXmlString, this.ResponseType, this.Error, this.Subject, this.Period, this.Sender, this.Delimiter, this.QuoteChar));
                 }
                 // One record per call; with append false, each call replaces the file with just
                 // this line.

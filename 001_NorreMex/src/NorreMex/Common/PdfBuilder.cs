@@ -32,7 +32,7 @@ namespace NorreMex.Common
         private string _pdfTemplateZmena;
         private string _pdfTemplateStorno;
         private string _pdfTemplateDznp;
-        private string _pdfTemplateDHMHOdpoved;
+        private string _pdfTemplateDzmhOdpoved;
 
         // trida komunikace s CSSZ
         private GOVTALK_CLASSES _govtalkClass;
@@ -187,7 +187,7 @@ namespace NorreMex.Common
             {
                 // The DZMH answer reuses the DZNP template path, and this branch does no existence
                 // check.
-                _pdfTemplateDHMHOdpoved = Configuration.DznpPdf;
+                _pdfTemplateDzmhOdpoved = Configuration.DznpPdf;
             }
         }
 
@@ -860,9 +860,9 @@ namespace NorreMex.Common
                 AddZmenaDpnInfo(zmenaData);
             }
 
-            foreach (StornoDpnData stronoData in data.StornoDpnDataList)
+            foreach (StornoDpnData stornoData in data.StornoDpnDataList)
             {
-                AddStornoDpnInfo(stronoData);
+                AddStornoDpnInfo(stornoData);
             }
 
             // Delete first empty page from template
@@ -900,13 +900,13 @@ namespace NorreMex.Common
                     // error list instead of records.
                     if (dleCislaRozhodnuti.Status.Kod == StatusTypeKod.OK)
                     { // vraceny OK status - bud nulovy pocet zaznamu, nebo jsou
-                        _pdfDoc.ShowUnicodeTextAt(Points2Milimeters(24f), Points2Milimeters(67f),
+                        _pdfDoc.ShowUnicodeTextAt(MillimetersToPoints(24f), MillimetersToPoints(67f),
                             string.Format("Počet záznamů k číslu rozhodnutí {0}: {1}", dleCislaRozhodnuti.CisloRozhodnuti, dleCislaRozhodnuti.OdpovedData.CelkovyPocetZaznamu));
                         int i = 0;
                         // The total record count from the answer decides when to stop appending
                         // headers. A value that is not an integer makes Int32.Parse throw and
                         // aborts the whole build.
-                        int cCnt2 = Int32.Parse(dleCislaRozhodnuti.OdpovedData.CelkovyPocetZaznamu);
+                        int recordCount = Int32.Parse(dleCislaRozhodnuti.OdpovedData.CelkovyPocetZaznamu);
 
                         // print Odpoved data
                         if (dleCislaRozhodnuti.OdpovedData.PodaniRpop1 != null)
@@ -921,7 +921,7 @@ namespace NorreMex.Common
                                 // A new header page is appended after each record except the one
                                 // whose number equals the reported total. This way no trailing
                                 // empty page is left for that decision.
-                                if (i != cCnt2)
+                                if (i != recordCount)
                                     PrintDznpHeader(data.VS);
                             }
                         }
@@ -932,7 +932,7 @@ namespace NorreMex.Common
                                 i += 1;
                                 AddPodaniRpop2(a, i);
 
-                                if (i != cCnt2)
+                                if (i != recordCount)
                                     PrintDznpHeader(data.VS);
                             }
                         }
@@ -943,7 +943,7 @@ namespace NorreMex.Common
                                 i += 1;
                                 AddPodaniPdp(a, i);
 
-                                if (i != cCnt2)
+                                if (i != recordCount)
                                     PrintDznpHeader(data.VS);
                             }
                         }
@@ -954,7 +954,7 @@ namespace NorreMex.Common
                                 i += 1;
                                 AddPodaniPhdzd(a, i);
 
-                                if (i != cCnt2)
+                                if (i != recordCount)
                                     PrintDznpHeader(data.VS);
                             }
                         }
@@ -965,7 +965,7 @@ namespace NorreMex.Common
                                 i += 1;
                                 AddPodaniPtNp(a, i);
 
-                                if (i != cCnt2)
+                                if (i != recordCount)
                                     PrintDznpHeader(data.VS);
                             }
                         }
@@ -976,7 +976,7 @@ namespace NorreMex.Common
                                 i += 1;
                                 AddPodaniHolNp(a, i);
 
-                                if (i != cCnt2)
+                                if (i != recordCount)
                                     PrintDznpHeader(data.VS);
                             }
                         }
@@ -987,7 +987,7 @@ namespace NorreMex.Common
                                 i += 1;
                                 AddPodaniRpdp1(a, i);
 
-                                if (i != cCnt2)
+                                if (i != recordCount)
                                     PrintDznpHeader(data.VS);
                             }
                         }
@@ -998,7 +998,7 @@ namespace NorreMex.Common
                                 i += 1;
                                 AddPodaniRpdp2(a, i);
 
-                                if (i != cCnt2)
+                                if (i != recordCount)
                                     PrintDznpHeader(data.VS);
                             }
                         }
@@ -1009,7 +1009,7 @@ namespace NorreMex.Common
                                 i += 1;
                                 AddPripadRpop(a, i);
 
-                                if (i != cCnt2)
+                                if (i != recordCount)
                                     PrintDznpHeader(data.VS);
                             }
                         }
@@ -1020,7 +1020,7 @@ namespace NorreMex.Common
                                 i += 1;
                                 AddPripadRpdp(a, i);
 
-                                if (i != cCnt2)
+                                if (i != recordCount)
                                     PrintDznpHeader(data.VS);
                             }
                         }
@@ -1039,13 +1039,13 @@ namespace NorreMex.Common
                         // adds 7 to 74.
                         String[] list = dleCislaRozhodnuti.Status.Popis.Split('\n');
                         string messageKod = string.Format("CHYBA:", new string[] { });
-                        _pdfDoc.ShowUnicodeTextAt(Points2Milimeters(20.0f), Points2Milimeters(67.0f), messageNkp);    // message - cislo rozhodnuti
-                        _pdfDoc.ShowUnicodeTextAt(Points2Milimeters(20.0f), Points2Milimeters(74.0f), messageKod);    // Vyse chybove zpravy
+                        _pdfDoc.ShowUnicodeTextAt(MillimetersToPoints(20.0f), MillimetersToPoints(67.0f), messageNkp);    // message - cislo rozhodnuti
+                        _pdfDoc.ShowUnicodeTextAt(MillimetersToPoints(20.0f), MillimetersToPoints(74.0f), messageKod);    // Vyse chybove zpravy
                         int offset = 74;
                         foreach (string l in list)
                         {
                             offset += 7;
-                            _pdfDoc.ShowUnicodeTextAt(Points2Milimeters(24.0f), Points2Milimeters(offset), l);      // --- podrobne chybove zpravy
+                            _pdfDoc.ShowUnicodeTextAt(MillimetersToPoints(24.0f), MillimetersToPoints(offset), l);      // --- podrobne chybove zpravy
                         }
                     }
                 }
@@ -1057,7 +1057,7 @@ namespace NorreMex.Common
                 PrintDznpHeader(data.OdpovedZaObdobi.ObdobiZmen, data.VS);
 
                 // The record total is right-aligned in a box starting at 50 mm × 50 mm.
-                _pdfDoc.ShowUnicodeTextAligned(Points2Milimeters(50.0f), Points2Milimeters(50.0f), Points2Milimeters(178.0f), Points2Milimeters(250.0f),
+                _pdfDoc.ShowUnicodeTextAligned(MillimetersToPoints(50.0f), MillimetersToPoints(50.0f), MillimetersToPoints(178.0f), MillimetersToPoints(250.0f),
                     TextAlign.taRight, VerticalAlign.vaTop, string.Format("Celkem záznamů: {0}", data.OdpovedZaObdobi.OdpovedData.CelkovyPocetZaznamu));   // message - Počet Zaznamu
 
                 // Zaznamy za obdobi
@@ -1167,13 +1167,13 @@ namespace NorreMex.Common
         }
 
         /// <summary>
-        /// Metoda vytvori PDF soubor OutputFilename z dat z odpovedi na dh (dotaz na hospitalizace) DzmhOdpovedType data
+        /// Metoda vytvori PDF soubor OutputFilename z dat z odpovedi na dotaz na stav mesicniho hlaseni zamestnavatele (DZMH) DzmhOdpovedType data
         /// </summary>
         public void BuildPdf(JMHZ.DzmhOdpovedType data)
         {
             // The JMHZ answer is laid out entirely by JmhzOdpovedReport on the shared document.
             // This overload sets no password and no BuildMessage.
-            JmhzOdpovedReport report = new JmhzOdpovedReport(_pdfDoc, _pdfTemplateDHMHOdpoved);
+            JmhzOdpovedReport report = new JmhzOdpovedReport(_pdfDoc, _pdfTemplateDzmhOdpoved);
             report.Build(data);
 
             // Delete first empty page from template
@@ -1200,11 +1200,11 @@ namespace NorreMex.Common
             long fontId = _pdfDoc.AddFont("Arial", true, false, false, false, fontCharset.fcANSI);
             // nadpis
             _pdfDoc.UseFont((int)fontId, 12.0f);
-            _pdfDoc.ShowUnicodeTextAt(Points2Milimeters(28.0f), Points2Milimeters(40.0f), "Odpověď na dotaz zaměstnavatele na další dávky nemocenského pojištění");
+            _pdfDoc.ShowUnicodeTextAt(MillimetersToPoints(28.0f), MillimetersToPoints(40.0f), "Odpověď na dotaz zaměstnavatele na další dávky nemocenského pojištění");
             // zaměstnavatel, VS
             _pdfDoc.UseFont((int)_globalFont, 10.0f);
-            _pdfDoc.ShowUnicodeTextAt(Points2Milimeters(20.0f), Points2Milimeters(50.0f), string.Format("Zaměstnavatel", new string[] {}));
-            _pdfDoc.ShowUnicodeTextAt(Points2Milimeters(24.0f), Points2Milimeters(57.0f), string.Format("VS: {0}", vs));
+            _pdfDoc.ShowUnicodeTextAt(MillimetersToPoints(20.0f), MillimetersToPoints(50.0f), string.Format("Zaměstnavatel", new string[] {}));
+            _pdfDoc.ShowUnicodeTextAt(MillimetersToPoints(24.0f), MillimetersToPoints(57.0f), string.Format("VS: {0}", vs));
         }
 
         /// <summary>
@@ -1221,12 +1221,12 @@ namespace NorreMex.Common
             long fontId = _pdfDoc.AddFont("Arial", true, false, false, false, fontCharset.fcANSI);
             // nadpis
             _pdfDoc.UseFont((int)fontId, 12.0f);
-            _pdfDoc.ShowUnicodeTextAt(Points2Milimeters(28.0f), Points2Milimeters(40.0f), "Odpověď na dotaz zaměstnavatele na další dávky nemocenského pojištění");
+            _pdfDoc.ShowUnicodeTextAt(MillimetersToPoints(28.0f), MillimetersToPoints(40.0f), "Odpověď na dotaz zaměstnavatele na další dávky nemocenského pojištění");
             // zaměstnavatel, VS
             _pdfDoc.UseFont((int)_globalFont, 10.0f);
-            _pdfDoc.ShowUnicodeTextAt(Points2Milimeters(20.0f), Points2Milimeters(50.0f), string.Format("Zaměstnavatel", new string[] {}));
-            _pdfDoc.ShowUnicodeTextAt(Points2Milimeters(24.0f), Points2Milimeters(57.0f), string.Format("VS: {0}", vs));
-            _pdfDoc.ShowUnicodeTextAt(Points2Milimeters(24.0f), Points2Milimeters(64.0f), string.Format("Období: {0:dd.MM.yyyy} - {1:dd.MM.yyyy}", obdobi.DatumOd, obdobi.DatumDo));
+            _pdfDoc.ShowUnicodeTextAt(MillimetersToPoints(20.0f), MillimetersToPoints(50.0f), string.Format("Zaměstnavatel", new string[] {}));
+            _pdfDoc.ShowUnicodeTextAt(MillimetersToPoints(24.0f), MillimetersToPoints(57.0f), string.Format("VS: {0}", vs));
+            _pdfDoc.ShowUnicodeTextAt(MillimetersToPoints(24.0f), MillimetersToPoints(64.0f), string.Format("Období: {0:dd.MM.yyyy} - {1:dd.MM.yyyy}", obdobi.DatumOd, obdobi.DatumDo));
         }
 
 
@@ -1245,10 +1245,10 @@ namespace NorreMex.Common
         }
 
         /// <summary>
-        /// The argument is in millimetres and the result is in PDF points, whatever the name says.
+        /// The argument is in millimetres and the result is in PDF points.
         /// For example, 20 mm × 2.845714 ≈ 56.9 pt and 80 mm ≈ 227.7 pt.
         /// </summary>
-        private float Points2Milimeters(float mm)
+        private float MillimetersToPoints(float mm)
         {
             return mm * 2.845714f;
         }
@@ -1261,7 +1261,7 @@ namespace NorreMex.Common
         {
             System.Int64 fontId = _pdfDoc.AddFont("Arial", false, false, false, false, fontCharset.fcANSI);
             _pdfDoc.UseFont((int)fontId, 10.0f);
-            _pdfDoc.ShowUnicodeTextLines(Points2Milimeters(20.0f), Points2Milimeters(80.0f), Points2Milimeters(180f), Points2Milimeters(270f), Points2Milimeters(9f),
+            _pdfDoc.ShowUnicodeTextLines(MillimetersToPoints(20.0f), MillimetersToPoints(80.0f), MillimetersToPoints(180f), MillimetersToPoints(270f), MillimetersToPoints(9f),
                 TextAlign.taLeft, VerticalAlign.vaTop, message);
         }
         #endregion PrintDznpHeader()

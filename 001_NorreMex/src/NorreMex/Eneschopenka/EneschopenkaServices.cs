@@ -63,7 +63,7 @@ namespace NorreMex.Eneschopenka
                     NorreMex.Common.RebexDecrypt rebexdecrypt = new NorreMex.Common.RebexDecrypt();
                     // On an XP system the Rebex path is used, with the certificate path and
                     // password from configuration.
-                    encrypted = rebexdecrypt.GetDecryptedData(ref encrypted, Configuration.UserEncryptCerthPath, Configuration.UserEncryptCertPass);
+                    encrypted = rebexdecrypt.GetDecryptedData(ref encrypted, Configuration.UserEncryptCertPath, Configuration.UserEncryptCertPass);
                 }
                 else
                 {

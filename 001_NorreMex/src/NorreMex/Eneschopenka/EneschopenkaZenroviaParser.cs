@@ -65,9 +65,9 @@ namespace NorreMex.Eneschopenka
         /// Parsing does not happen here; only loading. Call the matching Parse method afterwards to
         /// fill the result.
         /// </summary>
-        public EneschopenkaZenroviaParser(String GOVTALK_CLASS)
+        public EneschopenkaZenroviaParser(String govtalkClass)
         {
-            Initialize(GOVTALK_CLASS);
+            Initialize(govtalkClass);
         }
 
         private void Initialize(String govtalkClass)
@@ -552,11 +552,11 @@ namespace NorreMex.Eneschopenka
                     // Each changed attribute is marked for display. Text fields get " *" appended,
                     // while outings and incapacity details set a flag instead. A repeated
                     // attribute appends a second marker.
-                    foreach (ZmenaUdajeNaPripaduType helper in zmenaDpn.ZmenaAtributu)
+                    foreach (ZmenaUdajeNaPripaduType zmenaUdaje in zmenaDpn.ZmenaAtributu)
                     {
                         // continue moves to the next attribute in the foreach loop. Attribute
                         // values not listed here leave no mark.
-                        switch (helper)
+                        switch (zmenaUdaje)
                         {
                             case ZmenaUdajeNaPripaduType.datumNeschopenOd:
                                 zmenaDpnData.sDatumNeschopenOd += " *";

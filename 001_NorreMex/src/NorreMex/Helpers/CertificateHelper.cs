@@ -11,9 +11,9 @@ namespace NorreMex.Helpers
         /// <summary>
         /// Šifrovací certifikát uživatele s privátním klíčem (userEncryptionCert, userEncryptionCertPassword).
         /// </summary>
-        public static X509Certificate2 UserEncyptCert
+        public static X509Certificate2 UserEncryptCert
         {
-            get { return new X509Certificate2(Configuration.UserEncryptCerthPath, Configuration.UserEncryptCertPass); }
+            get { return new X509Certificate2(Configuration.UserEncryptCertPath, Configuration.UserEncryptCertPass); }
         }
 
         /// <summary>

@@ -44,7 +44,7 @@ namespace NorreMex.Helpers
         /// <summary>
         /// Certifikát odesílatele.
         /// </summary>
-        public static string UserEncryptCerthPath { get; set; }
+        public static string UserEncryptCertPath { get; set; }
 
         /// <summary>
         /// Heslo odesílacího certifikátu.
@@ -59,7 +59,7 @@ namespace NorreMex.Helpers
         /// <summary>
         /// Url pro DownloadRootCert - stažení šifrovacího certifikátu ČSSZ
         /// </summary>
-        public static string CsszEnryptCertUrl { get; set; }
+        public static string CsszEncryptCertUrl { get; set; }
 
         /// <summary>
         /// Kontaktní email odesilatele.
@@ -331,10 +331,10 @@ namespace NorreMex.Helpers
                 CsszEncryptCertPath = string.IsNullOrWhiteSpace(ConfigurationManager.AppSettings["csszCert"]) ? string.Empty : ConfigurationManager.AppSettings["csszCert"];
 
                 // Url pro akci stažení certifikátu
-                CsszEnryptCertUrl = string.IsNullOrWhiteSpace(ConfigurationManager.AppSettings["csszCertUrl"]) ? string.Empty : ConfigurationManager.AppSettings["csszCertUrl"];
+                CsszEncryptCertUrl = string.IsNullOrWhiteSpace(ConfigurationManager.AppSettings["csszCertUrl"]) ? string.Empty : ConfigurationManager.AppSettings["csszCertUrl"];
 
                 // Cesta k certifikátu odesílatele
-                UserEncryptCerthPath = string.IsNullOrWhiteSpace(ConfigurationManager.AppSettings["userEncryptionCert"]) ? string.Empty : ConfigurationManager.AppSettings["userEncryptionCert"];
+                UserEncryptCertPath = string.IsNullOrWhiteSpace(ConfigurationManager.AppSettings["userEncryptionCert"]) ? string.Empty : ConfigurationManager.AppSettings["userEncryptionCert"];
 
                 // Heslo k certifikátu odesílatele
                 UserEncryptCertPass = string.IsNullOrWhiteSpace(ConfigurationManager.AppSettings["userEncryptionCertPassword"]) ? string.Empty : ConfigurationManager.AppSettings["userEncryptionCertPassword"];

@@ -25,10 +25,10 @@ namespace NorreMex.Helpers
         }
 
         /// <summary>
-        /// Unlike ExportToXml, a null body throws here, after the file was created; the writer is
-        /// closed either way. Despite the name no decryption happens.
+        /// Writes the answer as received, its data still encrypted. Unlike ExportToXml, a null body
+        /// throws here, after the file was created; the writer is closed either way.
         /// </summary>
-        public static void ExportAndDecryptToXML(string name, PollResponseData data)
+        public static void ExportEncryptedToXml(string name, PollResponseData data)
         {
             using (StreamWriter sw = new StreamWriter(name))
             {
@@ -53,13 +53,13 @@ namespace NorreMex.Helpers
         {
             // dešifruj
 
-            byte[] decompressedBytes = MessageHelper.Decrypt(ref data);
+            byte[] decryptedBytes = MessageHelper.Decrypt(ref data);
 
             //  rozpakuj
 
-            byte[] deCompressedBytes = MessageHelper.Decompress(ref decompressedBytes);
+            byte[] decompressedBytes = MessageHelper.Decompress(ref decryptedBytes);
 
-            string msg = Encoding.UTF8.GetString(deCompressedBytes);
+            string msg = Encoding.UTF8.GetString(decompressedBytes);
 
             return msg;
         }

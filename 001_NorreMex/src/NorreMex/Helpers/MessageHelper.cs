@@ -97,7 +97,7 @@ namespace NorreMex.Helpers
                 X509Certificate2Collection collection = new X509Certificate2Collection();
                 // Only the user's encryption certificate is offered, so messages for any other
                 // recipient fail to decrypt.
-                collection.Add(CertificateHelper.UserEncyptCert);
+                collection.Add(CertificateHelper.UserEncryptCert);
 
                 enveCms.Decrypt(collection);
 

@@ -64,9 +64,9 @@ namespace NorreMex.Helpers
                 _assembly = Assembly.LoadFrom(Application.StartupPath + "\\" + lib.LibName);
 
                 Version ver = _assembly.GetName().Version;
-                lib.CurrenVersion = ver.ToString();
+                lib.CurrentVersion = ver.ToString();
 
-                if (lib.CurrenVersion != lib.RequiredVersion)
+                if (lib.CurrentVersion != lib.RequiredVersion)
                 {
                     // The list is never cleared, so calling Check twice on one instance lists the
                     // same library twice.
@@ -102,7 +102,7 @@ namespace NorreMex.Helpers
     /// </summary>
     public class RequiredLibrary
     {
-        public string CurrenVersion { get; set; }
+        public string CurrentVersion { get; set; }
 
         public string RequiredVersion { get; set; }
 

@@ -91,7 +91,7 @@ namespace NorreMex.Lanravo
         /// Submits the XML filing under the given class name. The configured email and VS are sent
         /// along as optional parameters.
         /// </summary>
-        public void SendSubmission(string data, GOVTALK_CLASSES cLASSES)
+        public void SendSubmission(string data, GOVTALK_CLASSES govtalkClass)
         {
             var xmlDocument = new XmlDocument();
             // Malformed XML throws XmlException here, before any connection is opened.
@@ -108,14 +108,14 @@ namespace NorreMex.Lanravo
 
             var bodyParts = new BindingList<BodyPart> { bodyPart };
 
-            var optionalParametres = new BindingList<OptionalParameter>();
-            optionalParametres.Add(new OptionalParameter { ParameterName = "email", ParameterValue = Configuration.Email });
-            optionalParametres.Add(new OptionalParameter { ParameterName = "key", ParameterType = "vars", ParameterValue = Configuration.VS });
+            var optionalParameters = new BindingList<OptionalParameter>();
+            optionalParameters.Add(new OptionalParameter { ParameterName = "email", ParameterValue = Configuration.Email });
+            optionalParameters.Add(new OptionalParameter { ParameterName = "key", ParameterType = "vars", ParameterValue = Configuration.VS });
 
             try
             {
                 _client.Open();
-                var response = _client.Submit(cLASSES.ToString(), bodyParts.ToArray(), optionalParametres.ToArray());
+                var response = _client.Submit(govtalkClass.ToString(), bodyParts.ToArray(), optionalParameters.ToArray());
 
                 CorrelationId = response.CorrelationID;
                 ResponseData = response;
@@ -159,12 +159,12 @@ namespace NorreMex.Lanravo
         public void PollForResponse(string correlationID, string vs)
         {
 
-            var optionalParametres = new BindingList<OptionalParameter>();
+            var optionalParameters = new BindingList<OptionalParameter>();
             // The "key" parameter is added only when vs is non-empty. Otherwise Poll gets a null
             // parameter array.
             if (!string.IsNullOrEmpty(vs))
             {
-                optionalParametres.Add(new OptionalParameter { ParameterName = "key", ParameterType = "vars", ParameterValue = vs });
+                optionalParameters.Add(new OptionalParameter { ParameterName = "key", ParameterType = "vars", ParameterValue = vs });
 
             }
 
@@ -174,7 +174,7 @@ namespace NorreMex.Lanravo
                 var response = new PollResponseData();
                 if (!string.IsNullOrEmpty(vs))
                 {
-                    response = _client.Poll(correlationID, optionalParametres.ToArray());
+                    response = _client.Poll(correlationID, optionalParameters.ToArray());
                 }
                 else
                 {
@@ -192,8 +192,8 @@ namespace NorreMex.Lanravo
                 // MessageBodyProcessingResultError.
                 if (response.BodyBase64XML != null && response.GovTalkErrors != null)
                 {
-                    var restr = System.Text.Encoding.UTF8.GetString(Convert.FromBase64String(response.BodyBase64XML));
-                    var body = XmlHelper.DeserializLanravoOdpovede<bodies>(restr);
+                    var responseXml = System.Text.Encoding.UTF8.GetString(Convert.FromBase64String(response.BodyBase64XML));
+                    var body = XmlHelper.DeserializLanravoOdpovede<bodies>(responseXml);
 
                     MessageBody responseBody = null;
 
@@ -206,7 +206,7 @@ namespace NorreMex.Lanravo
                     }
                     else
                     {
-                        responseBody = XmlHelper.ImportLanravoResponseFromString(restr).Body.Message.Body;
+                        responseBody = XmlHelper.ImportLanravoResponseFromString(responseXml).Body.Message.Body;
                     }
 
                     ResponseBody = responseBody;
@@ -243,8 +243,8 @@ namespace NorreMex.Lanravo
                 // expected to be present in this case.
                 if (response.GovTalkErrors == null)
                 {
-                    var restr = System.Text.Encoding.UTF8.GetString(Convert.FromBase64String(response.BodyBase64XML));
-                    var body = XmlHelper.DeserializLanravoOdpovede<bodies>(restr);
+                    var responseXml = System.Text.Encoding.UTF8.GetString(Convert.FromBase64String(response.BodyBase64XML));
+                    var body = XmlHelper.DeserializLanravoOdpovede<bodies>(responseXml);
                     MessageBody responseBody = null;
 
                     if (Configuration.IsTestEnvironment)
@@ -254,7 +254,7 @@ namespace NorreMex.Lanravo
                     }
                     else
                     {
-                        responseBody = XmlHelper.ImportLanravoResponseFromString(restr).Body.Message.Body;
+                        responseBody = XmlHelper.ImportLanravoResponseFromString(responseXml).Body.Message.Body;
                     }
 
 
@@ -298,7 +298,7 @@ namespace NorreMex.Lanravo
                                 if (Program.OsVersion.ToLower().Contains("xp"))
                                 {
                                     var decryptXp = new Common.RebexDecrypt();
-                                    bytes = decryptXp.GetDecryptedData(ref bytes, Configuration.UserEncryptCerthPath, Configuration.UserEncryptCertPass);
+                                    bytes = decryptXp.GetDecryptedData(ref bytes, Configuration.UserEncryptCertPath, Configuration.UserEncryptCertPass);
                                 }
                                 else
                                 {
@@ -311,8 +311,8 @@ namespace NorreMex.Lanravo
                             // left unused here.
                             if (Configuration.CallType == CallTypes.DOTAZ_JMHZ)
                             {
-                                var decopmressed = MessageHelper.Decompress(ref bytes);
-                                var resultStr = System.Text.Encoding.UTF8.GetString(decopmressed);
+                                var decompressed = MessageHelper.Decompress(ref bytes);
+                                var resultStr = System.Text.Encoding.UTF8.GetString(decompressed);
 
                                 DzmhOdpoved = XmlHelper.DeserializeFromString<JMHZ.DzmhOdpovedType>(resultStr);
                                 if (Configuration.IsTestEnvironment)
@@ -354,15 +354,15 @@ namespace NorreMex.Lanravo
         /// </summary>
         public void Dispose(string correlationID, string vs)
         {
-            var optionalParametres = new BindingList<OptionalParameter>();
+            var optionalParameters = new BindingList<OptionalParameter>();
             // The "key" parameter is always added here, even when vs is null or empty, unlike in
             // PollForResponse.
-            optionalParametres.Add(new OptionalParameter { ParameterName = "key", ParameterType = "vars", ParameterValue = vs });
+            optionalParameters.Add(new OptionalParameter { ParameterName = "key", ParameterType = "vars", ParameterValue = vs });
 
 
             try
             {
-                _client.Dispose(correlationID, optionalParametres.ToArray());
+                _client.Dispose(correlationID, optionalParameters.ToArray());
             }
             catch (FaultException e)
             {

@@ -77,11 +77,11 @@ namespace NorreMex.Lanravo
             if (!File.Exists(Configuration.CsszEncryptCertPath))
             {
                 if (Configuration.UseRebex)
-                    RebexServices.SetUseRebex(Configuration.CsszEnryptCertUrl);
+                    RebexServices.SetUseRebex(Configuration.CsszEncryptCertUrl);
 
                 using (var client = new WebClient())
                 {
-                    client.DownloadFile(Configuration.CsszEnryptCertUrl, Configuration.CsszEncryptCertPath);
+                    client.DownloadFile(Configuration.CsszEncryptCertUrl, Configuration.CsszEncryptCertPath);
                 }
             }
 

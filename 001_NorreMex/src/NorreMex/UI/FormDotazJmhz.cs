@@ -56,7 +56,7 @@ namespace NorreMex.UI
             Cursor = Cursors.WaitCursor;
             try
             {
-                request.sifrovaciCertifikat = Convert.ToBase64String(CertificateHelper.UserEncyptCert.RawData);
+                request.sifrovaciCertifikat = Convert.ToBase64String(CertificateHelper.UserEncryptCert.RawData);
                 var sent = SubmissionSender.Send(Encoding.UTF8.GetBytes(XmlHelper.SerializeToString(request)), ETypes.DZMH25, info.Certificate);
                 DzmhOdpovedType answer = SubmissionSender.PollForAnswer(sent.CorrelationId).DzmhOdpoved;
                 new PdfBuilder(GOVTALK_CLASSES.CSSZ_DZMH).BuildPdf(answer);

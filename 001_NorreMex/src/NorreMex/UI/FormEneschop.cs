@@ -66,7 +66,7 @@ namespace NorreMex.UI
                 SENDER = new DzdpnTypeSENDER(),
                 Zamestnavatel = new ZamestnavatelType { VS = Configuration.VS },
                 IntervalNotifikaci = new IntervalNotifikaciType { DatumOd = dateTimePickerFrom.Value.Date, DatumDo = dateTimePickerTo.Value.Date },
-                SifrovaciCertifikat = CertificateHelper.UserEncyptCert.RawData
+                SifrovaciCertifikat = CertificateHelper.UserEncryptCert.RawData
             };
 
             var parser = SendAndParse(XmlHelper.SerializeToString(request), ETypes.DZDPN20V2, signer);
@@ -88,7 +88,7 @@ namespace NorreMex.UI
             var request = new DznpType
             {
                 Zamestnavatel = new ZamestnavatelType { VS = query.VS },
-                SifrovaciCertifikat = CertificateHelper.UserEncyptCert.RawData
+                SifrovaciCertifikat = CertificateHelper.UserEncryptCert.RawData
             };
             if (radioButtonPeriod.Checked)
                 request.Item = new DznpTypeVratDzNpZaObdobi { DatumOd = query.DatumOd, DatumDo = query.DatumDo };
@@ -122,7 +122,7 @@ namespace NorreMex.UI
         {
             var sent = SubmissionSender.Send(Encoding.UTF8.GetBytes(request), documentType, signer.Certificate);
             var service = SubmissionSender.PollForAnswer(sent.CorrelationId);
-            ExportHelper.ExportAndDecryptToXML(Configuration.EncryptedXmlFilename, service.ResponseData);
+            ExportHelper.ExportEncryptedToXml(Configuration.EncryptedXmlFilename, service.ResponseData);
             new EneschopenkaServices().SaveEncryptedFullMessage(Configuration.CompleteResponseMessageFilename, service.ResponseData);
             return new EneschopenkaZenroviaParser(EtypeToGovtalkClass.TypesOfGovTalk[documentType].ToString());
         }
