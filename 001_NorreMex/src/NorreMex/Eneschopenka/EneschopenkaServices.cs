@@ -18,7 +18,7 @@ namespace NorreMex.Eneschopenka
         {                    
             ExportHelper.ExportToXml(filename, data);
 
-            var document = XmlHelper.ImportLanravoResponse(filename);
+            var document = XmlHelper.Deserialize<bodies>(filename);
             
             // Only the two sick-leave reply types pass; any other type throws after the raw file
             // has already been written.

@@ -3,7 +3,6 @@ namespace NorreMex.Helpers
     using System.IO;
     using System.Xml.Serialization;
     using NorreMex.Common;
-    using NorreMex.Lanravo;
 
     /// <summary>
     /// Serializace a deserializace XML dokumentů.
@@ -35,21 +34,6 @@ namespace NorreMex.Helpers
                 new XmlSerializer(typeof(T)).Serialize(writer, obj);
                 return writer.ToString();
             }
-        }
-
-        public static T DeserializLanravoOdpovede<T>(string xml)
-        {
-            return DeserializeFromString<T>(xml);
-        }
-
-        public static bodies ImportLanravoResponse(string fileName)
-        {
-            return Deserialize<bodies>(fileName);
-        }
-
-        public static bodies ImportLanravoResponseFromString(string xml)
-        {
-            return DeserializeFromString<bodies>(xml);
         }
     }
 }

@@ -193,7 +193,7 @@ namespace NorreMex.Lanravo
                 if (response.BodyBase64XML != null && response.GovTalkErrors != null)
                 {
                     var responseXml = System.Text.Encoding.UTF8.GetString(Convert.FromBase64String(response.BodyBase64XML));
-                    var body = XmlHelper.DeserializLanravoOdpovede<bodies>(responseXml);
+                    var body = XmlHelper.DeserializeFromString<bodies>(responseXml);
 
                     MessageBody responseBody = null;
 
@@ -202,11 +202,11 @@ namespace NorreMex.Lanravo
                     if (Configuration.IsTestEnvironment)
                     {
                         XmlHelper.Serialize(body, "responseToXml.xml");
-                        responseBody = XmlHelper.ImportLanravoResponse("responseToXml.xml").Body.Message.Body;
+                        responseBody = XmlHelper.Deserialize<bodies>("responseToXml.xml").Body.Message.Body;
                     }
                     else
                     {
-                        responseBody = XmlHelper.ImportLanravoResponseFromString(responseXml).Body.Message.Body;
+                        responseBody = XmlHelper.DeserializeFromString<bodies>(responseXml).Body.Message.Body;
                     }
 
                     ResponseBody = responseBody;
@@ -244,17 +244,17 @@ namespace NorreMex.Lanravo
                 if (response.GovTalkErrors == null)
                 {
                     var responseXml = System.Text.Encoding.UTF8.GetString(Convert.FromBase64String(response.BodyBase64XML));
-                    var body = XmlHelper.DeserializLanravoOdpovede<bodies>(responseXml);
+                    var body = XmlHelper.DeserializeFromString<bodies>(responseXml);
                     MessageBody responseBody = null;
 
                     if (Configuration.IsTestEnvironment)
                     {
                         XmlHelper.Serialize(body, "responseToXml.xml");
-                        responseBody = XmlHelper.ImportLanravoResponse("responseToXml.xml").Body.Message.Body;
+                        responseBody = XmlHelper.Deserialize<bodies>("responseToXml.xml").Body.Message.Body;
                     }
                     else
                     {
-                        responseBody = XmlHelper.ImportLanravoResponseFromString(responseXml).Body.Message.Body;
+                        responseBody = XmlHelper.DeserializeFromString<bodies>(responseXml).Body.Message.Body;
                     }
 
 
