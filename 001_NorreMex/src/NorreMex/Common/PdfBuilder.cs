@@ -6,7 +6,6 @@ using NorreMex.Common.Import.HelpClasses;
 using NorreMex.Eneschopenka.Api_15.Dzdpn20v2_Dznp25;
 using NorreMex.Enums;
 using NorreMex.Eneschopenka;
-using NorreMex.Eneschopenka.Api_15.PdpJm;
 using NorreMex.Helpers;
 using PDFCreatorPilotLib;
 using System.Runtime.InteropServices;
