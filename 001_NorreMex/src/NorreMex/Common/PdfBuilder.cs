@@ -40,7 +40,7 @@ namespace NorreMex.Common
         private string _dznpDataLeftMarginTabs;
 
         // ID globalniho fontu
-        private long _globalFont;
+        private int _globalFont;
 
         #region Properties
         /// <summary>
@@ -92,7 +92,7 @@ namespace NorreMex.Common
                 // The check creates the PDF document once and discards it, so it only proves the
                 // component is present. It does not set a licence. A COMException means the
                 // component is not installed, and any other exception is left to the caller.
-                PDFDocument4 pdfDoc = new PDFDocument4();
+                new PDFDocument4();
                 return true;
             }
             catch (COMException)
@@ -225,7 +225,7 @@ namespace NorreMex.Common
             _pdfDoc.CurrentPage = _pdfDoc.GetPageCount() - 1;
 
             // set body font
-            _pdfDoc.UseFont((int)_globalFont, 10.0f);
+            _pdfDoc.UseFont(_globalFont, 10.0f);
 
             // Name, IČ and VS share one line. A null part formats as empty text, so for example an
             // empty Vs gives "VS: ".
@@ -265,7 +265,7 @@ namespace NorreMex.Common
             _pdfDoc.CurrentPage = _pdfDoc.GetPageCount() - 1;
 
             // set body font
-            _pdfDoc.UseFont((int)_globalFont, 10.0f);
+            _pdfDoc.UseFont(_globalFont, 10.0f);
 
             _pdfDoc.ShowUnicodeTextAt(71.0f, 204.0f, string.Format("{0} (IČ {1}), VS: {2}", data.NazevZamestnavatele, data.Ico, data.Vs)); // zamestnavatel a vs
             _pdfDoc.ShowUnicodeTextAt(137.0f, 224.0f, data.DruhCinnosti);    // zamestnavatel - druh cinnosti
@@ -297,7 +297,7 @@ namespace NorreMex.Common
             _pdfDoc.CurrentPage = _pdfDoc.GetPageCount() - 1;
 
             // set body font
-            _pdfDoc.UseFont((int)_globalFont, 10.0f);
+            _pdfDoc.UseFont(_globalFont, 10.0f);
 
             _pdfDoc.ShowUnicodeTextAt(71.0f, 204.0f, string.Format("{0} (IČ {1}), VS: {2}", data.NazevZamestnavatele, data.Ico, data.Vs)); // zamestnavatel a vs
             _pdfDoc.ShowUnicodeTextAt(137.0f, 225.0f, data.DruhCinnosti);  // zamestnavatel - cinnost
@@ -328,7 +328,7 @@ namespace NorreMex.Common
             _pdfDoc.CurrentPage = _pdfDoc.GetPageCount() - 1;
 
             // set body font
-            _pdfDoc.UseFont((int)_globalFont, 10.0f);
+            _pdfDoc.UseFont(_globalFont, 10.0f);
 
             _pdfDoc.ShowUnicodeTextAt(70.0f, 175.0f, string.Format("{0} (IČ {1}), VS: {2}", data.NazevZamestnavatele, data.Ico, data.Vs));  // zamestnavatel a vs
             _pdfDoc.ShowUnicodeTextAt(137.0f, 195.0f, data.DruhCinnosti); // zamestnavatel - druh cinnosti
@@ -374,7 +374,7 @@ namespace NorreMex.Common
             _pdfDoc.CurrentPage = _pdfDoc.GetPageCount() - 1;
 
             // set body font
-            _pdfDoc.UseFont((int)_globalFont, 10.0f);
+            _pdfDoc.UseFont(_globalFont, 10.0f);
 
             _pdfDoc.ShowUnicodeTextAt(71.0f, 201.0f, string.Format("{0} (IČ {1}), VS: {2}", data.NazevZamestnavatele, data.Ico, data.Vs)); // zamestnavatel a vs
             _pdfDoc.ShowUnicodeTextAt(137.0f, 219.0f, data.DruhCinnosti);   // zamestnavatel - druh cinnosti
@@ -393,12 +393,10 @@ namespace NorreMex.Common
         /// </summary>
         private void AddPodaniPdp(PodaniPdpNahledType podaniPdp, int idx)
         {
-            string message = string.Empty;
-
             // Every {17} is the indent from _dznpDataLeftMarginTabs. {15} and {16} print the name
             // and value of the choice element. The doctor address is null when AdresaIcpe is
             // missing, and string.Format prints that as empty text.
-            message = string.Format("{0}. {1}\n" +
+            string message = string.Format("{0}. {1}\n" +
                             "Číslo rozhodnutí: {2}\n" +
                             "Opravné podání: {3}\n" +
                             "Datum vystavení: {4:dd.MM.yyyy}\n" +
@@ -436,11 +434,9 @@ namespace NorreMex.Common
         /// </summary>
         private void AddPodaniPhdzd(PodaniPhdzdNahledType podaniPhdzd, int idx)
         {
-            string message = string.Empty;
-
             // {16} is the indent here, because this template has one argument fewer than the
             // birth-date one.
-            message = string.Format("{0}. {1}\n" +
+            string message = string.Format("{0}. {1}\n" +
                             "Číslo rozhodnutí: {2}\n" +
                             "Opravné podání: {3}\n" +
                             "Datum vystavení: {4:dd.MM.yyyy}\n" +
@@ -477,11 +473,9 @@ namespace NorreMex.Common
         /// </summary>
         private void AddPodaniRpop1(PodaniRpop1NahledType rpop1, int idx)
         {
-            string message = string.Empty;
-
             // The birth-number line uses three literal tabs, while the other indented lines use
             // the five-tab {18}.
-            message = string.Format("{0}. {1}\n" +
+            string message = string.Format("{0}. {1}\n" +
                             "Číslo rozhodnutí: {2}\n" +
                             "Opravné podání: {3}\n" +
                             "Datum vystavení: {4:dd.MM.yyyy}\n" +
@@ -522,9 +516,7 @@ namespace NorreMex.Common
         /// </summary>
         private void AddPodaniRpop2(PodaniRpop2NahledType rpop2, int idx)
         {
-            string message = string.Empty;
-
-            message = string.Format("{0}. {1}\n" +
+            string message = string.Format("{0}. {1}\n" +
                             "Číslo rozhodnutí: {2}\n" +
                             "Opravné podání: {3}\n" +
                             "Datum vystavení: {4:dd.MM.yyyy}\n" +
@@ -565,9 +557,7 @@ namespace NorreMex.Common
         /// </summary>
         private void AddPodaniPtNp(PodaniPtNpNahledType podaniPtNp, int idx)
         {
-            string message = string.Empty;
-
-            message = string.Format("{0}. {1}\n" +
+            string message = string.Format("{0}. {1}\n" +
                             "Číslo rozhodnutí: {2}\n" +
                             "Opravné podání: {3}\n" +
                             "Datum vystavení: {4:dd.MM.yyyy}\n" +
@@ -606,10 +596,9 @@ namespace NorreMex.Common
         private void AddPodaniHolNp(PodaniHolNpNahledType podaniHolNp, int idx)
         {
 
-            string message = string.Empty;
             // The hospitalisation dates are formatted before they are passed, so these
             // placeholders ({15}, {16}, {17}) carry no format string. {18} is the indent.
-            message = string.Format("{0}. {1}\n" +
+            string message = string.Format("{0}. {1}\n" +
                             "Číslo rozhodnutí: {2}\n" +
                             "Opravné podání: {3}\n" +
                             "Datum vystavení: {4:dd.MM.yyyy}\n" +
@@ -637,8 +626,8 @@ namespace NorreMex.Common
                         podaniHolNp.LekarVystavil.AdresaIcpe.PostovniSmerovaciCislo, podaniHolNp.LekarVystavil.AdresaIcpe.NazevObce, podaniHolNp.LekarVystavil.AdresaIcpe.KodStatu)
                     : null,
                 podaniHolNp.Pojistenec.Jmeno, podaniHolNp.Pojistenec.Prijmeni, podaniHolNp.Pojistenec.Item.ToString(),
-                (podaniHolNp.ZmenaHospitalizace != null) ? string.Format("{0:dd.MM.yyyy}", podaniHolNp.ZmenaHospitalizace.HospitalizaceOd) : string.Format("{0}", string.Empty),
-                (podaniHolNp.ZmenaHospitalizace != null) ? string.Format("{0:dd.MM.yyyy}", podaniHolNp.ZmenaHospitalizace.HospitalizaceDo) : string.Format("{0}", string.Empty),
+                (podaniHolNp.ZmenaHospitalizace != null) ? string.Format("{0:dd.MM.yyyy}", podaniHolNp.ZmenaHospitalizace.HospitalizaceOd) : string.Empty,
+                (podaniHolNp.ZmenaHospitalizace != null) ? string.Format("{0:dd.MM.yyyy}", podaniHolNp.ZmenaHospitalizace.HospitalizaceDo) : string.Empty,
                 (podaniHolNp.PrevzetiDoPece != null) ? string.Format("{0:dd.MM.yyyy}", podaniHolNp.PrevzetiDoPece.DatumZmeny) : null,
                 _dznpDataLeftMarginTabs
             );
@@ -651,10 +640,9 @@ namespace NorreMex.Common
         /// </summary>
         private void AddPodaniRpdp1(PodaniRpdp1NahledType podaniRpdp1, int idx)
         {
-            string message = string.Empty;
             // {15} holds the choice text and {16} holds DatumOd. If ItemElementName is none of the
             // three handled values, {15} prints empty.
-            message = string.Format("{0}. {1}\n" +
+            string message = string.Format("{0}. {1}\n" +
                             "Číslo rozhodnutí: {2}\n" +
                             "Opravné podání: {3}\n" +
                             "Datum vystavení: {4:dd.MM.yyyy}\n" +
@@ -682,7 +670,7 @@ namespace NorreMex.Common
                     : null,
                 podaniRpdp1.OsetrovanaOsoba.Jmeno, podaniRpdp1.OsetrovanaOsoba.Prijmeni, podaniRpdp1.OsetrovanaOsoba.Item,
                 (podaniRpdp1.ItemElementName == ItemChoiceType.InkurabilniStav) ? string.Format("{0}: {1}", podaniRpdp1.ItemElementName, podaniRpdp1.Item)
-                    : (podaniRpdp1.ItemElementName == ItemChoiceType.Hospitalizace) ? string.Format("{0}", ParseHospitalizace((HospitalizaceType[])podaniRpdp1.Item))
+                    : (podaniRpdp1.ItemElementName == ItemChoiceType.Hospitalizace) ? ParseHospitalizace((HospitalizaceType[])podaniRpdp1.Item)
                     : (podaniRpdp1.ItemElementName == ItemChoiceType.NavazujiciRozhodnuti) ?  string.Format("{0}", podaniRpdp1.Item)
                     : null,
                 podaniRpdp1.DatumOd,
@@ -697,9 +685,8 @@ namespace NorreMex.Common
         /// </summary>
         private void AddPodaniRpdp2(PodaniRpdp2NahledType podaniRpdp2, int idx)
         {
-            string message = string.Empty;
             // {15} is DatumDo and {16} is the indent.
-            message = string.Format("{0}. {1}\n" +
+            string message = string.Format("{0}. {1}\n" +
                             "Číslo rozhodnutí: {2}\n" +
                             "Opravné podání: {3}\n" +
                             "Datum vystavení: {4:dd.MM.yyyy}\n" +
@@ -737,10 +724,9 @@ namespace NorreMex.Common
         /// </summary>
         private void AddPripadRpop(PripadRpopNahledType pripadRpop, int idx)
         {
-            string message = string.Empty;
             // The dates are {12}–{14}, the care data {15}, the indent {16} and the hospitalisation
             // text {17}.
-            message = string.Format("{0}. {1}\n" +
+            string message = string.Format("{0}. {1}\n" +
                             "Číslo rozhodnutí: {2}\n" +
                             "Vystavil\n" +
                             "{16}NázevPZS: {3}\n" +
@@ -782,10 +768,9 @@ namespace NorreMex.Common
         /// </summary>
         private void AddPripadRpdp(PripadRpdpNahledType pripadRpdp, int idx)
         {
-            string message = string.Empty;
             // Apart from the paper-filing date, the dates are passed as preformatted strings, so
             // their placeholders need no format. The cancellation date uses "{7:}".
-            message = string.Format("{0}. {1}\n" +
+            string message = string.Format("{0}. {1}\n" +
                             "Číslo rozhodnutí: {2}\n" +
                             "Vystavil\n" +
                             "{16}NázevPZS: {3}\n" +
@@ -832,7 +817,7 @@ namespace NorreMex.Common
 
             // The password is applied only when one is set, before anything is saved.
             // Whitespace-only text passes this test and becomes the password.
-            if (!string.IsNullOrEmpty(UserPassword) || !string.IsNullOrWhiteSpace(UserPassword))
+            if (!string.IsNullOrEmpty(UserPassword))
             {
                 _pdfDoc.UserPassword = UserPassword;
             }
@@ -881,7 +866,7 @@ namespace NorreMex.Common
             BuildMessage = "Vytvářím pdf dokument ...";
 
             // The password is applied only when set, and before SaveToFile.
-            if (!string.IsNullOrEmpty(UserPassword) || !string.IsNullOrWhiteSpace(UserPassword))
+            if (!string.IsNullOrEmpty(UserPassword))
             {
                 _pdfDoc.UserPassword = UserPassword;
             }
@@ -1028,16 +1013,16 @@ namespace NorreMex.Common
                     { // vraceny nejaky ERROR kod
                         // A regular (non-bold) Arial is added for the error text, separate from
                         // the bold global font.
-                        long fontId = _pdfDoc.AddFont("Arial", false, false, false, false, fontCharset.fcANSI);
+                        int fontId = _pdfDoc.AddFont("Arial", false, false, false, false, fontCharset.fcANSI);
                         // set body font
-                        _pdfDoc.UseFont((int)fontId, 10.0f);
+                        _pdfDoc.UseFont(fontId, 10.0f);
 
                         string messageNkp = string.Format("Číslo rozhodnutí: {0}", dleCislaRozhodnuti.CisloRozhodnuti);
                         // Each line of the status description is printed on its own row, 7 mm
                         // below the previous one. The rows start at 81 mm, because the first step
                         // adds 7 to 74.
                         String[] list = dleCislaRozhodnuti.Status.Popis.Split('\n');
-                        string messageKod = string.Format("CHYBA:", new string[] { });
+                        string messageKod = "CHYBA:";
                         _pdfDoc.ShowUnicodeTextAt(MillimetersToPoints(20.0f), MillimetersToPoints(67.0f), messageNkp);    // message - cislo rozhodnuti
                         _pdfDoc.ShowUnicodeTextAt(MillimetersToPoints(20.0f), MillimetersToPoints(74.0f), messageKod);    // Vyse chybove zpravy
                         int offset = 74;
@@ -1196,13 +1181,13 @@ namespace NorreMex.Common
 
             // A new bold Arial font is added on every header page for the 12 pt title, while the
             // body text goes back to _globalFont at 10 pt.
-            long fontId = _pdfDoc.AddFont("Arial", true, false, false, false, fontCharset.fcANSI);
+            int fontId = _pdfDoc.AddFont("Arial", true, false, false, false, fontCharset.fcANSI);
             // nadpis
-            _pdfDoc.UseFont((int)fontId, 12.0f);
+            _pdfDoc.UseFont(fontId, 12.0f);
             _pdfDoc.ShowUnicodeTextAt(MillimetersToPoints(28.0f), MillimetersToPoints(40.0f), "Odpověď na dotaz zaměstnavatele na další dávky nemocenského pojištění");
             // zaměstnavatel, VS
-            _pdfDoc.UseFont((int)_globalFont, 10.0f);
-            _pdfDoc.ShowUnicodeTextAt(MillimetersToPoints(20.0f), MillimetersToPoints(50.0f), string.Format("Zaměstnavatel", new string[] {}));
+            _pdfDoc.UseFont(_globalFont, 10.0f);
+            _pdfDoc.ShowUnicodeTextAt(MillimetersToPoints(20.0f), MillimetersToPoints(50.0f), "Zaměstnavatel");
             _pdfDoc.ShowUnicodeTextAt(MillimetersToPoints(24.0f), MillimetersToPoints(57.0f), string.Format("VS: {0}", vs));
         }
 
@@ -1217,13 +1202,13 @@ namespace NorreMex.Common
             // place to the default location
             _pdfDoc.CurrentPage = _pdfDoc.GetPageCount() - 1;
 
-            long fontId = _pdfDoc.AddFont("Arial", true, false, false, false, fontCharset.fcANSI);
+            int fontId = _pdfDoc.AddFont("Arial", true, false, false, false, fontCharset.fcANSI);
             // nadpis
-            _pdfDoc.UseFont((int)fontId, 12.0f);
+            _pdfDoc.UseFont(fontId, 12.0f);
             _pdfDoc.ShowUnicodeTextAt(MillimetersToPoints(28.0f), MillimetersToPoints(40.0f), "Odpověď na dotaz zaměstnavatele na další dávky nemocenského pojištění");
             // zaměstnavatel, VS
-            _pdfDoc.UseFont((int)_globalFont, 10.0f);
-            _pdfDoc.ShowUnicodeTextAt(MillimetersToPoints(20.0f), MillimetersToPoints(50.0f), string.Format("Zaměstnavatel", new string[] {}));
+            _pdfDoc.UseFont(_globalFont, 10.0f);
+            _pdfDoc.ShowUnicodeTextAt(MillimetersToPoints(20.0f), MillimetersToPoints(50.0f), "Zaměstnavatel");
             _pdfDoc.ShowUnicodeTextAt(MillimetersToPoints(24.0f), MillimetersToPoints(57.0f), string.Format("VS: {0}", vs));
             _pdfDoc.ShowUnicodeTextAt(MillimetersToPoints(24.0f), MillimetersToPoints(64.0f), string.Format("Období: {0:dd.MM.yyyy} - {1:dd.MM.yyyy}", obdobi.DatumOd, obdobi.DatumDo));
         }
@@ -1258,8 +1243,8 @@ namespace NorreMex.Common
         /// </summary>
         private void PlaceDznpDataToPage(string message)
         {
-            System.Int64 fontId = _pdfDoc.AddFont("Arial", false, false, false, false, fontCharset.fcANSI);
-            _pdfDoc.UseFont((int)fontId, 10.0f);
+            int fontId = _pdfDoc.AddFont("Arial", false, false, false, false, fontCharset.fcANSI);
+            _pdfDoc.UseFont(fontId, 10.0f);
             _pdfDoc.ShowUnicodeTextLines(MillimetersToPoints(20.0f), MillimetersToPoints(80.0f), MillimetersToPoints(180f), MillimetersToPoints(270f), MillimetersToPoints(9f),
                 TextAlign.taLeft, VerticalAlign.vaTop, message);
         }
