@@ -107,43 +107,43 @@ namespace NorreMex.Helpers
         {
             // The checks go from the highest threshold to the lowest and the first match wins, so
             // the order must be kept. For example, 461808 maps to DotNet472, not DotNet471.
-            if (releaseKey >= 528040)
+            if (releaseKey >= (int)DotNetVer.DotNet48)
             {
                 return GetEnumDisplayName(DotNetVer.DotNet48);
             }
-            if (releaseKey >= 461808)
+            if (releaseKey >= (int)DotNetVer.DotNet472)
             {
                 return GetEnumDisplayName(DotNetVer.DotNet472);
             }
-            if (releaseKey >= 461308)
+            if (releaseKey >= (int)DotNetVer.DotNet471)
             {
                 return GetEnumDisplayName(DotNetVer.DotNet471);
             }
-            if (releaseKey >= 460798)
+            if (releaseKey >= (int)DotNetVer.DotNet47)
             {
                 return GetEnumDisplayName(DotNetVer.DotNet47);
             }
-            if (releaseKey >= 394802)
+            if (releaseKey >= (int)DotNetVer.DotNet462)
             {
                 return GetEnumDisplayName(DotNetVer.DotNet462);
             }
-            if (releaseKey >= 394254)
+            if (releaseKey >= (int)DotNetVer.DotNet461)
             {
                 return GetEnumDisplayName(DotNetVer.DotNet461);
             }
-            if (releaseKey >= 393295)
+            if (releaseKey >= (int)DotNetVer.DotNet46)
             {
                 return GetEnumDisplayName(DotNetVer.DotNet46);
             }
-            if (releaseKey >= 379893)
+            if (releaseKey >= (int)DotNetVer.DotNet452)
             {
                 return GetEnumDisplayName(DotNetVer.DotNet452);
             }
-            if (releaseKey >= 378675)
+            if (releaseKey >= (int)DotNetVer.DotNet451)
             {
                 return GetEnumDisplayName(DotNetVer.DotNet451);
             }
-            if (releaseKey >= 378389)
+            if (releaseKey >= (int)DotNetVer.DotNet45)
             {
                 // Values below this threshold return an empty string rather than throwing.
                 return GetEnumDisplayName(DotNetVer.DotNet45);
