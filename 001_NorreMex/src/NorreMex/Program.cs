@@ -42,7 +42,6 @@ namespace NorreMex
             }
             
             OperationLog log = new OperationLog();
-            WindowsVersion wiv = new WindowsVersion();
             try
             {
                 OsVersion = WindowsVersion.GetOSFullName();

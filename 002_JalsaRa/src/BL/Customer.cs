@@ -14,7 +14,6 @@ namespace JalsaRa.BL
     /// </summary>
     class Customer
     {
-        private const string SPACE = "";
         private string m_companyName;
         private string m_street;
         private string m_streetNo;
@@ -165,7 +164,7 @@ namespace JalsaRa.BL
                     m_regNo = companyDetail.ICO != null ? companyDetail.ICO.Value : null;
                     m_taxNo = companyDetail.DIC != null ? companyDetail.DIC.Value : null;
                     m_subjectType = companyDetail.Pravni_forma != null ? companyDetail.Pravni_forma.Kod_PF.ToString() : null;
-                    m_priznakySubjektu = companyDetail.Priznaky_subjektu != null ? companyDetail.Priznaky_subjektu : null;
+                    m_priznakySubjektu = companyDetail.Priznaky_subjektu;
                     // This must run after m_priznakySubjektu is set.
                     m_taxPayer = GetPlatceDph(m_priznakySubjektu);
                 }

@@ -51,7 +51,7 @@ namespace NorreMex.Eneschopenka
                 // checked.
                 bool encrypt = !string.IsNullOrEmpty(data.encryptionAlgorithm);
                 // Only the exact lowercase value gzip triggers decompression.
-                bool compress = data.compression == "gzip" ? true : false;
+                bool compress = data.compression == "gzip";
 
                 // Decryption must come before decompression, because the compressed bytes are
                 // inside the encrypted payload.

@@ -99,8 +99,6 @@ namespace NorreMex.Eneschopenka
         {
             try
             {
-                _odpovedDzdpn = new DzdpnOdpovedType();
-
                 _odpovedDzdpn = XmlHelper.Deserialize<DzdpnOdpovedType>(filename);
             }
             catch (Exception ex)
@@ -117,8 +115,6 @@ namespace NorreMex.Eneschopenka
         {
             try
             {
-                _odpovedDznp = new DznpOdpovedType();
-
                 _odpovedDznp = XmlHelper.Deserialize<DznpOdpovedType>(filename);
             }
             catch (Exception ex)

@@ -93,7 +93,7 @@ namespace NorreMex.Helpers
 
         private bool LibraryExists(string filename)
         {
-            return File.Exists(filename) ? true : false;
+            return File.Exists(filename);
         }
     }
 

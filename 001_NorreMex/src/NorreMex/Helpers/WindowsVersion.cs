@@ -6,7 +6,7 @@ namespace NorreMex.Helpers
     /// <summary>
     /// Informace o operačním systému.
     /// </summary>
-    public class WindowsVersion
+    public static class WindowsVersion
     {
         /// <summary>
         /// Vrací název systému, u Windows s jeho typem (např. "XP (Microsoft Windows NT 5.1...)").

@@ -171,7 +171,7 @@ namespace NorreMex.Lanravo
             try
             {
                 this._client.Open();
-                var response = new PollResponseData();
+                PollResponseData response;
                 if (!string.IsNullOrEmpty(vs))
                 {
                     response = _client.Poll(correlationID, optionalParameters.ToArray());
@@ -283,9 +283,6 @@ namespace NorreMex.Lanravo
                         // value leaves DzmhOdpoved unchanged from an earlier poll.
                         if (body.Body.Message.Body.ProcessingResponse.Data.compression == "gzip")
                         {
-                            var responseData = new MessageBodyProcessingResponseData();
-
-                            var data = body.Body.Message.Body.ProcessingResponse.Data;
                             var bytes = Convert.FromBase64String(body.Body.Message.Body.ProcessingResponse.Data.Value.Trim());
 
                             // Decryption has to come before decompression. The gzip step below
