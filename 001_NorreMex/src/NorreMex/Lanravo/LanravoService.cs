@@ -206,7 +206,7 @@ namespace NorreMex.Lanravo
                     }
                     else
                     {
-                        responseBody = XmlHelper.DeserializeFromString<bodies>(responseXml).Body.Message.Body;
+                        responseBody = body.Body.Message.Body;
                     }
 
                     ResponseBody = responseBody;
@@ -254,7 +254,7 @@ namespace NorreMex.Lanravo
                     }
                     else
                     {
-                        responseBody = XmlHelper.DeserializeFromString<bodies>(responseXml).Body.Message.Body;
+                        responseBody = body.Body.Message.Body;
                     }
 
 
